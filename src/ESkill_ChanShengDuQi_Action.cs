@@ -1,0 +1,28 @@
+using UnityEngine;
+
+public class ESkill_ChanShengDuQi_Action {
+	public void Action_Loop(C_Fight tFight, BaseESkill tESkill, Health tE) {
+		// Re-checked inside the callback, because the fight may end or the enemy may die during
+		// the 5-second wait.
+		if (!C_Fight_LvUpData.ifFightEnd && tE.currentHealth > 0) {
+			Timer.Wait(5f, () => {
+				if (!C_Fight_LvUpData.ifFightEnd && tE.currentHealth > 0) {
+					// The cloud is parented under the bullet layer and placed at the enemy, so it
+					// does not move with the enemy.
+					GameObject thePusuo = GameObject.Instantiate(tFight.tShow.pf_ZiDan12_DuYun);
+					thePusuo.transform.SetParent(tFight.tShow.image_ZiDan_BG.transform);
+					thePusuo.transform.SetAsLastSibling();
+					thePusuo.transform.localScale = new Vector2(1f, 1f);
+					thePusuo.transform.localPosition = tE.transform.localPosition;
+					// Gives the cloud the owner's collider, so the cloud can recognise its own
+					// source.
+					thePusuo.GetComponent<ZiDan_12_DuQi>().Collider2D_Self = tE.GetComponent<Collider2D>();
+
+					// Reschedules itself after every spawn. The chain stops only when the fight
+					// ends or this enemy's health reaches 0.
+					Action_Loop(tFight, tESkill, tE);
+				}
+			});
+		}
+	}
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+
+public class MoZu_37_Action {
+    public void Action(C_Fight tFight, 
+    BaseMoZu tMoZu)
+    {
+        tFight.GetMan(12);
+        tFight.tFightLearn.All_Learns_RemoveLearn_ById("12_-1");
+        tFight.tFightLearn.afterLearn(new Learn_12_ZiDan());
+        tFight.tFightLearn.afterLearn_checkAddHighSkill(12);
+        // A 0.1 base plus 0.2 per level, so Lv 2 gives 0.5 for id 12.
+        double DamUp = 0.1 + (tMoZu.Lv * 0.2);
+        tFight.tFightLearn.change_DamUp(12, DamUp);
+    }
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+
+public class MoZu_38_Action {
+    public void Action(C_Fight tFight, 
+    BaseMoZu tMoZu)
+    {
+        tFight.GetMan(13);
+        tFight.tFightLearn.All_Learns_RemoveLearn_ById("13_-1");
+        tFight.tFightLearn.afterLearn(new Learn_13_ZiDan());
+        tFight.tFightLearn.afterLearn_checkAddHighSkill(13);
+        // A 0.1 base plus 0.2 per level, so Lv 1 gives 0.3 for id 13.
+        double DamUp = 0.1 + (tMoZu.Lv * 0.2);
+        tFight.tFightLearn.change_DamUp(13, DamUp);
+    }
+}

@@ -1,0 +1,536 @@
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using DG.Tweening;
+
+// 烟雾：循环缩放
+public class zidan_YanWu_moveType : MonoBehaviour
+{
+    void Start()
+    {
+        doScale();
+    }
+
+    void doScale()
+    {
+        RectTransform RT = GetComponent<RectTransform>();
+        // Each cycle grows to 1.1 over 1s, shrinks to 0.9 over 1s, then waits 0.1s, about 2.1s in
+        // all. SetLink stops the tweens with the object, but the 0.1s timer is still scheduled.
+        RT.DOScale(new Vector2(1.1f, 1.1f), 1f).SetLink(this.gameObject).OnComplete(delegate ()
+        {
+            RT.DOScale(new Vector2(0.9f, 0.9f), 1f).SetLink(this.gameObject).OnComplete(delegate ()
+            {
+                Timer.Wait(0.1f, new TimerHandle(() =>
+                {
+                    doScale();
+                }));
+            });
+        });
+    }
+}
+
+// 粒子跟随父物体旋转
+public class ParticleFollowRotation : MonoBehaviour
+{
+    private Transform _parentTransform;
+
+    void Start()
+    {
+        _parentTransform = transform.parent;
+    }
+
+    void LateUpdate()
+    {
+        // Only the parent's z rotation is copied, as an absolute world rotation each frame after
+        // movement. A parent must exist when Start runs.
+        transform.rotation = Quaternion.Euler(0, 0, _parentTransform.eulerAngles.z);
+    }
+}
+
+
+
+// 分流炮：放大后销毁
+public class ZiDan_5_FenLiuPao : MonoBehaviour
+{
+    private int attackDamage = 30; // 攻击伤害
+
+    /// <summary>
+    /// The object is destroyed when the grow from 0.3 to 1 finishes, so enemies are hit only during
+    /// those 0.3s.
+    /// </summary>
+    void Start()
+    {
+        // 初始化变换属性
+        transform.localScale = new Vector2(0.3f, 0.3f);
+        // 放大动画
+        transform.DOScale((Vector2)new Vector2(1f, 1f), 0.3f).OnComplete(() =>
+        {
+            Destroy(gameObject);
+        });
+    }
+
+    private void OnTriggerEnter2D(Collider2D other)
+    {
+        // 碰撞伤害
+        if (other.CompareTag("Enemy"))
+        {
+            Health health = other.GetComponent<Health>();
+            if (health != null)
+            {
+                health.TakeDamage(attackDamage, 5, 1);
+            }
+        }
+    }
+}
+
+
+
+// 爆熊：跳向随机敌人并攻击
+public class ZiDan_6_BaoXiong : MonoBehaviour
+{
+    /// <summary>
+    /// Lifetime in ticks. Loop_MinHp takes off 1 every 0.1s, so 100 ticks is about 10s. The slider
+    /// uses this as its max.
+    /// </summary>
+    private int LiveTime = 100;
+    public Image image_Attack_body;
+    public C_Fight_Show tShow;
+    public Slider slider_HP;
+
+    void Start()
+    {
+        slider_HP.maxValue = LiveTime;
+        show_Hp();
+        // The first search waits 0.2s after spawning.
+        Timer.Wait(0.2f, new TimerHandle(() =>
+        {
+            FindEnemy();
+        }));
+    }
+
+    void Loop_Make_AttackBody()
+    {
+        Timer.Wait(1.0f, new TimerHandle(() =>
+        {
+            FindEnemy();
+        }));
+    }
+
+    /// <summary>
+    /// This shows the attack body only while LiveTime &gt; 0. It grows over 0.6s, shrinks over
+    /// 0.5s, hides, then searches again after 0.7s.
+    /// </summary>
+    void Loop_Make_AttackBody_two()
+    {
+        if (LiveTime > 0)
+        {
+            image_Attack_body.gameObject.SetActive(true);
+            RectTransform RT = image_Attack_body.GetComponent<RectTransform>();
+            RT.localScale = new Vector2(1f, 1f);
+            RT.DOScale(new Vector2(1.5f, 1.5f), 0.6f).SetLink(image_Attack_body.gameObject).OnComplete(delegate ()
+            {
+                RT.DOScale(new Vector2(1f, 1f), 0.5f).SetLink(image_Attack_body.gameObject).OnComplete(delegate ()
+                {
+                    image_Attack_body.gameObject.SetActive(false);
+                    Timer.Wait(0.7f, new TimerHandle(() =>
+                    {
+                        FindEnemy();
+                    }));
+                });
+            });
+
+        }
+
+
+    }
+
+
+    void FindEnemy()
+    {
+        if (LiveTime > 0)
+        {
+            // With no enemies, the search retries every 1s until one appears or LiveTime runs out.
+            if (tShow.All_E_GameObject.Count > 0)
+            {
+                int Ran = Random.Range(0, tShow.All_E_GameObject.Count);
+                // The target is picked at random and the landing point is 20 units below it in
+                // local space. This assumes the list's objects share a parent space with this one.
+                Vector2 Temp_NowPos = new Vector2(tShow.All_E_GameObject[Ran].transform.localPosition.x, tShow.All_E_GameObject[Ran].transform.localPosition.y - 20f);
+                RectTransform RT = GetComponent<RectTransform>();
+                JumpToEnemy(Temp_NowPos);
+            }
+            else
+            {
+                Timer.Wait(1.0f, new TimerHandle(() =>
+                {
+                    FindEnemy();
+                }));
+            }
+
+
+
+        }
+
+
+
+    }
+
+    void JumpToEnemy(Vector2 P_end)
+    {
+        RectTransform RT = GetComponent<RectTransform>();
+        RT.DOScale(new Vector2(1.1f, 0.9f), 0.5f).SetLink(gameObject).OnComplete(delegate ()
+        {
+            RT.DOScale(new Vector2(0.85f, 1.15f), 1f).SetEase(Ease.OutCirc).SetLink(this.gameObject);
+            // Jump height is 15 with one bounce over 1s. It runs alongside the stretch tween
+            // started just before it.
+            RT.DOLocalJump(P_end, 15, 1, 1f).SetLink(this.gameObject).OnComplete(delegate ()
+            {
+                
+
+                // The attack starts at landing, before the squash tween ends.
+                Loop_Make_AttackBody_two();
+                RT.DOScale(new Vector2(1.15f, 0.85f), 0.3f).SetLink(this.gameObject).OnComplete(() =>
+                {
+                    RT.DOScale(new Vector2(1f, 1f), 0.2f).SetLink(this.gameObject);
+                });
+            });
+        });
+    }
+
+    void Loop_MinHp()
+    {
+        Timer.Wait(0.1f, new TimerHandle(() =>
+        {
+            LiveTime -= 1;
+            show_Hp();
+            // Destruction happens once LiveTime reaches 0. The other loops check LiveTime > 0 and
+            // stop on their own.
+            if (LiveTime <= 0)
+            {
+                GameObject.Destroy(gameObject);
+            }
+            else
+            {
+                Loop_MinHp();
+            }
+        }));
+    }
+
+    void show_Hp()
+    {
+        slider_HP.value = LiveTime;
+    }
+}
+
+
+
+
+// 爆熊攻击体：伤害并眩晕
+public class ZiDan_6_BaoXiong_AttackBody : MonoBehaviour
+{
+    private int attackDamage = 30; // 攻击伤害
+
+    void Start()
+    {
+        
+    }
+
+    private void OnTriggerEnter2D(Collider2D other)
+    {
+        // 碰撞伤害
+        if (other.CompareTag("Enemy"))
+        {
+            Health health = other.GetComponent<Health>();
+            if (health != null)
+            {
+                // Each trigger entry deals 30 damage and adds 1.5s of stun, so re-entering the
+                // trigger applies the stun again.
+                health.TakeDamage(attackDamage, 1, 1);
+                health.add_Stun(1.5f);
+            }
+        }
+    }
+}
+
+
+
+// 地刺：逐段向前生成
+public class ZiDan_DiCi : MonoBehaviour
+{
+    private int attackDamage = 30; // 攻击伤害
+
+    public Image image_MakeEnemy_BG;
+    public Image pf_ZiDan_4_DiCi;
+
+    public Vector2 BornPos;
+    public float tX_PianYi;
+
+    void Start()
+    {
+        SetPos();
+        Timer.Wait(0.1f, new TimerHandle(() =>
+        {
+            // A new segment is made only while the current one is inside x in (-490, 490) and y
+            // below 900. Each step moves 80 up and tX_PianYi across, so the chain ends once it
+            // leaves that box.
+            if (BornPos.x > -490 && BornPos.x < 490 && BornPos.y < 900)
+            {
+                MakeNextDiCi(new Vector2(BornPos.x + tX_PianYi, BornPos.y + 80), tX_PianYi);
+            }
+
+            // Each segment lasts 0.6s, 0.1s before spawning the next plus 0.5s more.
+            Destroy(gameObject, 0.5f);
+        }));
+    }
+
+
+    void SetPos()
+    {
+        GetComponent<RectTransform>().localPosition = BornPos;
+    }
+
+    public void MakeNextDiCi(Vector2 _BornPos, float _tX_PianYi)
+    {
+        // The new segment's fields are set right after Instantiate, which is before its Start
+        // runs. So SetPos and the next step see these values.
+        Image Temp_Plane = GameObject.Instantiate(pf_ZiDan_4_DiCi);
+        Temp_Plane.transform.SetParent(image_MakeEnemy_BG.transform);
+        Temp_Plane.transform.SetAsLastSibling();
+
+        Temp_Plane.GetComponent<ZiDan_DiCi>().image_MakeEnemy_BG = image_MakeEnemy_BG;
+        Temp_Plane.GetComponent<ZiDan_DiCi>().tX_PianYi = _tX_PianYi;
+        Temp_Plane.GetComponent<ZiDan_DiCi>().BornPos = _BornPos;
+        Temp_Plane.GetComponent<RectTransform>().localScale = new Vector2(1f, 1f);
+
+    }
+
+    private void OnTriggerEnter2D(Collider2D other)
+    {
+        if (other.CompareTag("Enemy"))
+        {
+            Health health = other.GetComponent<Health>();
+            if (health != null)
+            {
+                health.TakeDamage(attackDamage, 0, 1);
+            }
+        }
+    }
+}
+
+
+// 毒蛋
+public class ZiDan_DuDan : MonoBehaviour
+{
+    [Header("配置参数")]
+    public int damagePerHit = 5;
+    public string targetTag = "Enemy";
+    private Vector3 _targetPos;
+
+    private HashSet<Collider2D> _targets = new HashSet<Collider2D>();
+
+    void Start()
+    {
+
+        DamageLoop();
+        Destroy(gameObject, 7);
+    }
+
+    /// 设置子弹的目标坐标
+    public void SetTarget(Vector2 target)
+    {
+        _targetPos = target;
+    }
+
+    // --------------------------- 碰撞响应 ---------------------------
+    private void OnTriggerEnter2D(Collider2D other)
+    {
+
+        if (other.CompareTag(targetTag))
+        {
+            _targets.Add(other);
+
+            Health healthChange = other.GetComponent<Health>();
+            if (healthChange != null)
+            {
+                // The -0.7 slow is applied on entry and +0.7 is given back on exit. These must
+                // stay paired or the enemy's speed drifts.
+                healthChange.change_Spe(-0.7f);
+            }
+        }
+    }
+
+    private void OnTriggerExit2D(Collider2D other)
+    {
+        if (other.CompareTag(targetTag))
+        {
+            _targets.Remove(other);
+        }
+
+        // The speed restore runs for any exiting collider with Health, even one without targetTag
+        // that never got the slow.
+        Health healthChange = other.GetComponent<Health>();
+        if (healthChange != null)
+        {
+            healthChange.change_Spe(0.7f);
+        }
+    }
+
+
+
+    void DamageLoop()
+    {
+
+        // Deals damage every 0.25s to each enemy still inside. Destroyed colliders are skipped
+        // through the null check.
+        foreach (var target in _targets)
+        {
+            if (target != null && target.TryGetComponent<Health>(out var health))
+            {
+                health.TakeDamage(damagePerHit, 0, 4);
+            }
+        }
+        Timer.Wait(0.25f, new TimerHandle(() =>
+        {
+            DamageLoop();
+        }));
+
+    }
+}
+
+// 螺旋弹
+public class ZiDan_LuoXuanDan : MonoBehaviour
+{
+    [SerializeField] private float moveSpeed = 3f;
+    [SerializeField] private float spiralRadius = 2f; // 螺旋半径
+
+    // 伤害
+    private int attackDamage = 10;
+    private float angle;
+    private Vector3 centerPos;
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        centerPos = transform.position;
+        // angle runs 0→720 every 2s and keeps growing through Incremental loops, so the cosine
+        // sways x by ±spiralRadius about twice a second around the spawn x.
+        DOTween.To(() => angle, x => angle = x, 2f * 360, 2f)
+               .SetLoops(-1, LoopType.Incremental).SetEase(Ease.Linear).SetTarget(this);
+    }
+
+    void Update()
+    {
+        float x = Mathf.Cos(angle * Mathf.Deg2Rad) * spiralRadius;
+        // y rises at moveSpeed per second in world units, while x sways around the fixed
+        // centerPos.x.
+        float y = transform.position.y + moveSpeed * Time.deltaTime;
+        transform.position = new Vector3(centerPos.x + x, y, 0);
+    }
+
+    /// <summary>
+    /// The tween is tied to this object through SetTarget rather than SetLink, so it must be killed
+    /// here.
+    /// </summary>
+    void OnDestroy()
+    {
+        DOTween.Kill(this);
+    }
+
+
+    // 碰撞伤害
+    private void OnTriggerEnter2D(Collider2D other)
+    {
+        if (other.CompareTag("Enemy"))
+        {
+            Health health = other.GetComponent<Health>();
+            if (health != null)
+            {
+                health.TakeDamage(attackDamage, 0, 1);
+            }
+        }
+    }
+}
+
+
+// 向上移动，持续伤害并减速
+public class ZiDan_ShiZi : MonoBehaviour
+{
+    [Header("配置参数")]
+    public int damagePerHit = 5;
+    public string targetTag = "Enemy";
+
+    private HashSet<Collider2D> _targets = new HashSet<Collider2D>();
+
+    private void Start()
+    {
+        // Moves straight up to local y 1100 over 10s, then is destroyed.
+        Vector2 ToPos = new Vector2(transform.localPosition.x, 1100);
+        transform.DOLocalMove((Vector3)ToPos, 10f).SetEase(Ease.Linear).SetLink(gameObject).OnComplete(() =>
+        {
+            Destroy(gameObject);
+        });
+    }
+
+    private void OnTriggerEnter2D(Collider2D other)
+    {
+
+        if (other.CompareTag(targetTag))
+        {
+            _targets.Add(other);
+            // The damage loop starts only when the set goes from empty to one target. The loop
+            // itself stops once the set is empty, so a later entry restarts it.
+            if (_targets.Count == 1)
+            {
+                DamageLoop();
+            }
+
+            Health healthChange = other.GetComponent<Health>();
+            if (healthChange != null)
+            {
+                healthChange.change_Spe(-0.7f);
+            }
+        }
+    }
+
+
+
+    private void OnTriggerExit2D(Collider2D other)
+    {
+        if (other.CompareTag(targetTag))
+        {
+            _targets.Remove(other);
+        }
+
+        Health healthChange = other.GetComponent<Health>();
+        if (healthChange != null)
+        {
+            healthChange.change_Spe(0.7f);
+        }
+    }
+
+
+
+    void DamageLoop()
+    {
+        if (_targets.Count > 0)
+        {
+            foreach (var target in _targets)
+            {
+                if (target != null && target.TryGetComponent<Health>(out var health))
+                {
+                    health.TakeDamage(damagePerHit, 0, 1);
+                }
+            }
+
+            // The loop repeats every 0.1s while any target remains in the set.
+            Timer.Wait(0.1f, new TimerHandle(() =>
+            {
+                DamageLoop();
+            }));
+        }
+
+
+
+
+    }
+}
