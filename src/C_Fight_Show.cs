@@ -625,7 +625,7 @@ public class C_Fight_Show : MonoBehaviour
         RectTransform ZiDan_Animation_Change = ZiDan_Animation.GetComponent<RectTransform>();
         ZiDan_Animation_Change.localScale = new Vector2(1, 1);
         ZiDan_Animation_Change.localPosition = U_Position[where];
-        ZiDan_Animation.GetComponent<ZiDan_1>().tShow = this;
+        ZiDan_Animation.GetComponent<ZiDan_6_BaoXiong>().tShow = this;
     }
 
     public void MakeZiDan_2(int where, int how)

@@ -1,0 +1,20 @@
+/// <summary>
+/// 滚石怪
+/// </summary>
+public class E_15 : BaseEnemy
+{
+	public E_15()
+	{
+		Id = 15;
+		EnemyType = 0;
+		HPMax = 60;
+		tSpe = 60;
+		Atk = 8;
+		AttackRange = 0;
+		giveExp = 2;
+		MoveType = 0;
+		Info_CN = "滚石怪";
+		Info_EN = "Rolling golem";
+		tESkills.Add(new ESkill_FanGun());
+	}
+}

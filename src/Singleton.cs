@@ -1,0 +1,18 @@
+/// <summary>
+/// 单例：第一次用到 Instance 时创建
+/// </summary>
+public class Singleton<T> where T : new()
+{
+	private static T instance;
+	public static T Instance
+	{
+		get
+		{
+			if (instance == null)
+			{
+				instance = new T();
+			}
+			return instance;
+		}
+	}
+}
