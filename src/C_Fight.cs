@@ -109,7 +109,7 @@ public class C_Fight : MonoBehaviour
     //升级所需经验
     int Exp_Need(int tLv)
     {
-        return 5 + tLv * 5;
+        return 10 * tLv;
     }
 
     void Loop_FightTime()

@@ -7,7 +7,7 @@ public class E_10 : BaseEnemy
 	{
 		Id = 10;
 		EnemyType = 0;
-		HPMax = 80;
+		HPMax = 25;
 		tSpe = 40;
 		Atk = 0;
 		AttackRange = 0;

@@ -7,9 +7,9 @@ public class E_11 : BaseEnemy
 	{
 		Id = 11;
 		EnemyType = 0;
-		HPMax = 50;
+		HPMax = 15;
 		tSpe = 50;
-		Atk = 7;
+		Atk = 4;
 		AttackRange = 0;
 		giveExp = 1;
 		MoveType = 0;

@@ -7,9 +7,9 @@ public class E_12 : BaseEnemy
 	{
 		Id = 12;
 		EnemyType = 0;
-		HPMax = 80;
+		HPMax = 25;
 		tSpe = 40;
-		Atk = 10;
+		Atk = 5;
 		AttackRange = 0;
 		giveExp = 2;
 		MoveType = 0;

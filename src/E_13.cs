@@ -7,9 +7,9 @@ public class E_13 : BaseEnemy
 	{
 		Id = 13;
 		EnemyType = 0;
-		HPMax = 70;
+		HPMax = 25;
 		tSpe = 45;
-		Atk = 8;
+		Atk = 4;
 		AttackRange = 0;
 		giveExp = 2;
 		MoveType = 0;

@@ -7,9 +7,9 @@ public class E_14 : BaseEnemy
 	{
 		Id = 14;
 		EnemyType = 0;
-		HPMax = 90;
+		HPMax = 30;
 		tSpe = 35;
-		Atk = 12;
+		Atk = 6;
 		AttackRange = 0;
 		giveExp = 2;
 		MoveType = 0;

@@ -7,9 +7,9 @@ public class E_15 : BaseEnemy
 	{
 		Id = 15;
 		EnemyType = 0;
-		HPMax = 60;
+		HPMax = 20;
 		tSpe = 60;
-		Atk = 8;
+		Atk = 4;
 		AttackRange = 0;
 		giveExp = 2;
 		MoveType = 0;

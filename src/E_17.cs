@@ -7,9 +7,9 @@ public class E_17 : BaseEnemy
 	{
 		Id = 17;
 		EnemyType = 0;
-		HPMax = 35;
+		HPMax = 10;
 		tSpe = 60;
-		Atk = 5;
+		Atk = 3;
 		AttackRange = 0;
 		giveExp = 1;
 		MoveType = 0;

@@ -7,9 +7,9 @@ public class E_18 : BaseEnemy
 	{
 		Id = 18;
 		EnemyType = 0;
-		HPMax = 45;
+		HPMax = 10;
 		tSpe = 55;
-		Atk = 6;
+		Atk = 2;
 		AttackRange = 0;
 		giveExp = 1;
 		MoveType = 0;

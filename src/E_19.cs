@@ -7,9 +7,9 @@ public class E_19 : BaseEnemy
 	{
 		Id = 19;
 		EnemyType = 0;
-		HPMax = 40;
+		HPMax = 15;
 		tSpe = 50;
-		Atk = 5;
+		Atk = 3;
 		AttackRange = 250;
 		giveExp = 1;
 		MoveType = 0;

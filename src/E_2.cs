@@ -7,9 +7,9 @@ public class E_2 : BaseEnemy
 	{
 		Id = 2;
 		EnemyType = 0;
-		HPMax = 40;
+		HPMax = 15;
 		tSpe = 50;
-		Atk = 6;
+		Atk = 3;
 		AttackRange = 0;
 		giveExp = 1;
 		MoveType = 0;

@@ -7,9 +7,9 @@ public class E_20 : BaseEnemy
 	{
 		Id = 20;
 		EnemyType = 0;
-		HPMax = 400;
+		HPMax = 150;
 		tSpe = 30;
-		Atk = 20;
+		Atk = 10;
 		AttackRange = 0;
 		giveExp = 10;
 		MoveType = 0;

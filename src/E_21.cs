@@ -7,9 +7,9 @@ public class E_21 : BaseEnemy
 	{
 		Id = 21;
 		EnemyType = 0;
-		HPMax = 70;
+		HPMax = 10;
 		tSpe = 50;
-		Atk = 9;
+		Atk = 3;
 		AttackRange = 0;
 		giveExp = 2;
 		MoveType = 0;

@@ -7,9 +7,9 @@ public class E_22 : BaseEnemy
 	{
 		Id = 22;
 		EnemyType = 0;
-		HPMax = 80;
+		HPMax = 25;
 		tSpe = 45;
-		Atk = 10;
+		Atk = 5;
 		AttackRange = 0;
 		giveExp = 2;
 		MoveType = 0;

@@ -7,7 +7,7 @@ public class E_23 : BaseEnemy
 	{
 		Id = 23;
 		EnemyType = 0;
-		HPMax = 20;
+		HPMax = 10;
 		tSpe = 40;
 		Atk = 0;
 		AttackRange = 0;

@@ -7,7 +7,7 @@ public class E_25 : BaseEnemy
 	{
 		Id = 25;
 		EnemyType = 0;
-		HPMax = 30;
+		HPMax = 10;
 		tSpe = 40;
 		Atk = 0;
 		AttackRange = 0;

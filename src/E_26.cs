@@ -7,7 +7,7 @@ public class E_26 : BaseEnemy
 	{
 		Id = 26;
 		EnemyType = 0;
-		HPMax = 40;
+		HPMax = 15;
 		tSpe = 35;
 		Atk = 0;
 		AttackRange = 0;

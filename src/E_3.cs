@@ -7,9 +7,9 @@ public class E_3 : BaseEnemy
 	{
 		Id = 3;
 		EnemyType = 0;
-		HPMax = 25;
+		HPMax = 10;
 		tSpe = 70;
-		Atk = 4;
+		Atk = 2;
 		AttackRange = 0;
 		giveExp = 1;
 		MoveType = 0;

@@ -7,9 +7,9 @@ public class E_33 : BaseEnemy
 	{
 		Id = 33;
 		EnemyType = 0;
-		HPMax = 100;
+		HPMax = 35;
 		tSpe = 40;
-		Atk = 12;
+		Atk = 6;
 		AttackRange = 0;
 		giveExp = 3;
 		MoveType = 0;

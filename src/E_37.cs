@@ -7,9 +7,9 @@ public class E_37 : BaseEnemy
 	{
 		Id = 37;
 		EnemyType = 0;
-		HPMax = 300;
+		HPMax = 35;
 		tSpe = 40;
-		Atk = 25;
+		Atk = 7;
 		AttackRange = 0;
 		giveExp = 10;
 		MoveType = 0;

@@ -7,9 +7,9 @@ public class E_4 : BaseEnemy
 	{
 		Id = 4;
 		EnemyType = 0;
-		HPMax = 60;
+		HPMax = 20;
 		tSpe = 45;
-		Atk = 8;
+		Atk = 4;
 		AttackRange = 0;
 		giveExp = 2;
 		MoveType = 0;

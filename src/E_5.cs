@@ -7,9 +7,9 @@ public class E_5 : BaseEnemy
 	{
 		Id = 5;
 		EnemyType = 0;
-		HPMax = 50;
+		HPMax = 15;
 		tSpe = 60;
-		Atk = 6;
+		Atk = 3;
 		AttackRange = 0;
 		giveExp = 1;
 		MoveType = 0;

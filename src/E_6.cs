@@ -7,9 +7,9 @@ public class E_6 : BaseEnemy
 	{
 		Id = 6;
 		EnemyType = 0;
-		HPMax = 35;
+		HPMax = 10;
 		tSpe = 55;
-		Atk = 5;
+		Atk = 3;
 		AttackRange = 200;
 		giveExp = 1;
 		MoveType = 0;

@@ -7,9 +7,9 @@ public class E_7 : BaseEnemy
 	{
 		Id = 7;
 		EnemyType = 0;
-		HPMax = 45;
+		HPMax = 15;
 		tSpe = 55;
-		Atk = 6;
+		Atk = 3;
 		AttackRange = 0;
 		giveExp = 1;
 		MoveType = 0;

@@ -7,9 +7,9 @@ public class E_9 : BaseEnemy
 	{
 		Id = 9;
 		EnemyType = 0;
-		HPMax = 45;
+		HPMax = 15;
 		tSpe = 65;
-		Atk = 5;
+		Atk = 3;
 		AttackRange = 0;
 		giveExp = 1;
 		MoveType = 0;

@@ -7,9 +7,9 @@ public class E_BOSS_0 : BaseEnemy
 	{
 		Id = 0;
 		EnemyType = 2;
-		HPMax = 5000;
+		HPMax = 1500;
 		tSpe = 25;
-		Atk = 50;
+		Atk = 25;
 		AttackRange = 0;
 		giveExp = 100;
 		MoveType = 0;

@@ -7,9 +7,9 @@ public class E_BOSS_1 : BaseEnemy
 	{
 		Id = 1;
 		EnemyType = 2;
-		HPMax = 6000;
+		HPMax = 650;
 		tSpe = 25;
-		Atk = 50;
+		Atk = 13;
 		AttackRange = 0;
 		giveExp = 100;
 		MoveType = 0;

@@ -7,9 +7,9 @@ public class E_BOSS_2 : BaseEnemy
 	{
 		Id = 2;
 		EnemyType = 2;
-		HPMax = 7000;
+		HPMax = 800;
 		tSpe = 20;
-		Atk = 60;
+		Atk = 15;
 		AttackRange = 0;
 		giveExp = 100;
 		MoveType = 0;

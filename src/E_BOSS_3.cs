@@ -7,9 +7,9 @@ public class E_BOSS_3 : BaseEnemy
 	{
 		Id = 3;
 		EnemyType = 2;
-		HPMax = 8000;
+		HPMax = 2500;
 		tSpe = 20;
-		Atk = 60;
+		Atk = 30;
 		AttackRange = 300;
 		giveExp = 100;
 		MoveType = 0;

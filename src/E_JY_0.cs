@@ -7,9 +7,9 @@ public class E_JY_0 : BaseEnemy
 	{
 		Id = 0;
 		EnemyType = 1;
-		HPMax = 600;
+		HPMax = 200;
 		tSpe = 40;
-		Atk = 20;
+		Atk = 10;
 		AttackRange = 0;
 		giveExp = 20;
 		MoveType = 0;

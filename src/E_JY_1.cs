@@ -7,9 +7,9 @@ public class E_JY_1 : BaseEnemy
 	{
 		Id = 1;
 		EnemyType = 1;
-		HPMax = 700;
+		HPMax = 250;
 		tSpe = 40;
-		Atk = 20;
+		Atk = 10;
 		AttackRange = 0;
 		giveExp = 20;
 		MoveType = 0;

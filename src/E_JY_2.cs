@@ -7,9 +7,9 @@ public class E_JY_2 : BaseEnemy
 	{
 		Id = 2;
 		EnemyType = 1;
-		HPMax = 700;
+		HPMax = 250;
 		tSpe = 35;
-		Atk = 20;
+		Atk = 10;
 		AttackRange = 0;
 		giveExp = 20;
 		MoveType = 0;

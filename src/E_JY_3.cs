@@ -7,9 +7,9 @@ public class E_JY_3 : BaseEnemy
 	{
 		Id = 3;
 		EnemyType = 1;
-		HPMax = 800;
+		HPMax = 250;
 		tSpe = 45;
-		Atk = 25;
+		Atk = 13;
 		AttackRange = 0;
 		giveExp = 20;
 		MoveType = 0;

@@ -7,9 +7,9 @@ public class E_JY_4 : BaseEnemy
 	{
 		Id = 4;
 		EnemyType = 1;
-		HPMax = 600;
+		HPMax = 200;
 		tSpe = 50;
-		Atk = 20;
+		Atk = 10;
 		AttackRange = 0;
 		giveExp = 20;
 		MoveType = 0;

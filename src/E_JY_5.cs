@@ -7,9 +7,9 @@ public class E_JY_5 : BaseEnemy
 	{
 		Id = 5;
 		EnemyType = 1;
-		HPMax = 900;
+		HPMax = 300;
 		tSpe = 35;
-		Atk = 25;
+		Atk = 13;
 		AttackRange = 0;
 		giveExp = 20;
 		MoveType = 0;

@@ -117,6 +117,11 @@ public class ZiDan_8 : MonoBehaviour
                     int RoudPoison = C_Fight_LvUpData.LvUp_8[1];
                     for (int i = 0; i < mytarget.adjacentEnemy.Count; i++)
                     {
+                        // Neighbours that died stay in the list and are skipped.
+                        if (mytarget.adjacentEnemy[i] == null)
+                        {
+                            continue;
+                        }
                         // Neighbours get a flat poison equal to the upgrade level, not scaled by
                         // attack.
                         mytarget.adjacentEnemy[i].GetComponent<Health>().change_poison(RoudPoison);

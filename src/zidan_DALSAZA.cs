@@ -101,6 +101,7 @@ public class ZiDan_6_BaoXiong : MonoBehaviour
     {
         slider_HP.maxValue = LiveTime;
         show_Hp();
+        Loop_MinHp();
         // The first search waits 0.2s after spawning.
         Timer.Wait(0.2f, new TimerHandle(() =>
         {

@@ -85,7 +85,8 @@ namespace DG.Tweening
 			if (completed) return;
 			completed = true;
 			if (autoKill) active = false;
-			onComplete?.Invoke();
+			try { onComplete?.Invoke(); }
+			catch (Exception e) { Debug.LogError(e.ToString()); }
 		}
 	}
 
@@ -99,7 +100,11 @@ namespace DG.Tweening
 			startup();
 			if (speedBased && distance != null && duration > 0) duration = distance() / duration;
 		}
-		internal override void Apply(float t, int loop) => apply(t, loop);
+		internal override void Apply(float t, int loop)
+		{
+			try { apply(t, loop); }
+			catch (Exception e) { Debug.LogError(e.ToString()); active = false; }
+		}
 
 		/// <summary>A tween of a value from what getter gives when it starts to end.</summary>
 		internal static Tweener Of<T>(Func<T> getter, Action<T> setter, Func<T, T> end, float duration,

@@ -22,8 +22,18 @@ namespace UnityEngine
 			return g;
 		}
 
-		public static IEnumerable<GameObject> AllObjects() => roots.ToList().SelectMany(Walk);
-		static IEnumerable<GameObject> Walk(GameObject g) => new[] { g }.Concat(g.transform.children.ToList().SelectMany(c => Walk(c.gameObject)));
+		/// <summary>Every object of the scene, parents before their children.</summary>
+		public static List<GameObject> AllObjects()
+		{
+			var all = new List<GameObject>();
+			foreach (GameObject g in roots.ToArray()) Walk(g, all);
+			return all;
+		}
+		static void Walk(GameObject g, List<GameObject> all)
+		{
+			all.Add(g);
+			foreach (Transform c in g.transform.children.ToArray()) Walk(c.gameObject, all);
+		}
 
 		static IEnumerable<MonoBehaviour> Live() =>
 			AllObjects().Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<MonoBehaviour>().ToList()).Where(m => m.isActiveAndEnabled).ToList();
@@ -41,6 +51,8 @@ namespace UnityEngine
 			foreach (var m in live) if (m.isActiveAndEnabled) m.Call("Update");
 			foreach (var m in live) if (m.isActiveAndEnabled) m.Call("LateUpdate");
 			tweenUpdate(Time.deltaTime);
+			// As in Unity, an object's Start runs before it first takes part in physics.
+			foreach (var m in Live()) if (!m.started) { m.started = true; m.Call("Start"); }
 			Physics2D.Simulate();
 			Input.keys.Clear();
 			DoDestroys();

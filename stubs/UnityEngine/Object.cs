@@ -12,7 +12,7 @@ namespace UnityEngine
 	public class Object
 	{
 		public string name;
-		internal bool destroyed;
+		internal bool destroyed, dying;
 
 		public static bool operator ==(Object a, Object b)
 		{
@@ -96,7 +96,7 @@ namespace UnityEngine
 		{
 			if (obj == null) return;
 			if (t > 0) Engine.destroyLater.Add((Time.time + t, obj));
-			else Engine.destroyNow.Add(obj);
+			else { obj.dying = true; Engine.destroyNow.Add(obj); }
 		}
 
 		public static T FindObjectOfType<T>() where T : Object =>

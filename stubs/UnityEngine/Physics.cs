@@ -71,12 +71,13 @@ namespace UnityEngine
 		/// <summary>Called each frame: OnTriggerEnter2D when an overlap begins, OnTriggerExit2D when it ends.</summary>
 		internal static void Simulate()
 		{
-			var cols = Live();
+			// Sort and sweep on x: only colliders whose x ranges meet are tested.
+			var cols = Live().Select(c => (c, min: c.Center.x - c.HalfExtents.x, max: c.Center.x + c.HalfExtents.x)).OrderBy(e => e.min).ToList();
 			var now = new HashSet<(Collider2D, Collider2D)>();
 			for (int i = 0; i < cols.Count; i++)
-				for (int j = i + 1; j < cols.Count; j++)
+				for (int j = i + 1; j < cols.Count && cols[j].min <= cols[i].max; j++)
 				{
-					Collider2D a = cols[i], b = cols[j];
+					Collider2D a = cols[i].c, b = cols[j].c;
 					if (a.gameObject == b.gameObject || !(a.isTrigger || b.isTrigger) || !a.Overlaps(b)) continue;
 					var key = a.GetHashCode() < b.GetHashCode() ? (a, b) : (b, a);
 					now.Add(key);
@@ -91,6 +92,8 @@ namespace UnityEngine
 
 		static void Send(Collider2D a, Collider2D b, string message)
 		{
+			// An object destroyed earlier in this frame gets no more messages.
+			if (a.gameObject.dying || b.gameObject.dying) return;
 			foreach (var m in a.gameObject.components.OfType<MonoBehaviour>().ToList()) if (m.isActiveAndEnabled && b) m.Call(message, b);
 			foreach (var m in b.gameObject.components.OfType<MonoBehaviour>().ToList()) if (m.isActiveAndEnabled && a) m.Call(message, a);
 		}
