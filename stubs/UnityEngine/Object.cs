@@ -11,7 +11,8 @@ namespace UnityEngine
 {
 	public class Object
 	{
-		public string name;
+		string objectName;
+		public virtual string name { get => objectName; set => objectName = value; }
 		internal bool destroyed, dying;
 
 		public static bool operator ==(Object a, Object b)
@@ -49,7 +50,6 @@ namespace UnityEngine
 			{
 				var clone = (Component)Activator.CreateInstance(comp.GetType(), true);
 				clone.gameObject = copy;
-				clone.name = comp.name;
 				copy.components.Add(clone);
 				map[comp] = clone;
 			}
@@ -145,7 +145,6 @@ namespace UnityEngine
 		{
 			var c = (T)Activator.CreateInstance(typeof(T), true);
 			c.gameObject = this;
-			c.name = name;
 			components.Add(c);
 			if (activeInHierarchy && c is MonoBehaviour m) m.DoAwake();
 			return c;
@@ -165,6 +164,7 @@ namespace UnityEngine
 	public class Component : Object
 	{
 		public GameObject gameObject { get; internal set; }
+		public override string name { get => gameObject.name; set => gameObject.name = value; }
 		public Transform transform => gameObject.transform;
 		public string tag { get => gameObject.tag; set => gameObject.tag = value; }
 		public bool CompareTag(string t) => gameObject.tag == t;
