@@ -34,6 +34,19 @@ public class Play
 		return Out.ToString().Substring(start);
 	}
 
+	/// <summary>Waits whole seconds, taking the first offer whenever the learn or relic panel is open.</summary>
+	public void WaitChoosing(int seconds)
+	{
+		for (int i = 0; i < seconds; i++)
+		{
+			Run("wait 1");
+			C_Fight fight = Find<C_Fight>();
+			if (fight == null) return;
+			if (fight.tFightYiWu.isShowingYiWu) Run("click C_Fight_YiWu.click_Choose_YiWu 0");
+			if (fight.tFightLearn.isShowingLearn) Run("click C_Fight_Learn.click_Choose_OneLearn 0");
+		}
+	}
+
 	public static C_SaveData Save => Singleton<C_SaveData>.Instance;
 
 	public static T Find<T>() where T : UnityEngine.Object => UnityEngine.Object.FindObjectOfType<T>();

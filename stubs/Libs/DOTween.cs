@@ -232,11 +232,12 @@ namespace DG.Tweening
 		public static Tweener DOLocalMove(this Transform tr, Vector3 endValue, float duration, bool snapping = false) =>
 			Targeted(Tweener.Vec(() => tr.localPosition, v => tr.localPosition = v, _ => endValue, duration), tr);
 
+		// One axis only, so a tween of the other axis can run at the same time.
 		public static Tweener DOLocalMoveX(this Transform tr, float endValue, float duration, bool snapping = false) =>
-			Targeted(Tweener.Vec(() => tr.localPosition, v => tr.localPosition = v, a => new Vector3(endValue, a.y, a.z), duration), tr);
+			Targeted(Tweener.Float(() => tr.localPosition.x, x => tr.localPosition = new Vector3(x, tr.localPosition.y, tr.localPosition.z), endValue, duration), tr);
 
 		public static Tweener DOLocalMoveY(this Transform tr, float endValue, float duration, bool snapping = false) =>
-			Targeted(Tweener.Vec(() => tr.localPosition, v => tr.localPosition = v, a => new Vector3(a.x, endValue, a.z), duration), tr);
+			Targeted(Tweener.Float(() => tr.localPosition.y, y => tr.localPosition = new Vector3(tr.localPosition.x, y, tr.localPosition.z), endValue, duration), tr);
 
 		public static Tweener DOScale(this Transform tr, Vector3 endValue, float duration) =>
 			Targeted(Tweener.Vec(() => tr.localScale, v => tr.localScale = v, _ => endValue, duration), tr);

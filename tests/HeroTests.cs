@@ -1,0 +1,193 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class HeroTests
+{
+	static C_Fight Fight => Play.Find<C_Fight>();
+
+	static Play FightWithTargets()
+	{
+		var play = new Play();
+		play.Run("seed 3");
+		play.ToFight();
+		for (int i = 0; i < 6; i++)
+		{
+			Fight.tShow.MakeEnemy(new E_2(), new Vector2(-200 + 80 * i, -250 + 100 * i), false, 0);
+			Health target = Fight.tShow.All_E_GameObject.Last().GetComponent<Health>();
+			target.currentHealth = 1000000;
+			target.add_Stun(1000);
+		}
+		return play;
+	}
+
+	static long Damage(int source)
+	{
+		Fight.set_TongJi();
+		return Fight.all_TongJi.Where(t => t.ZiDan == source).Sum(t => t.Dam);
+	}
+
+	[Theory]
+	[InlineData(1, 2, 3, 4)]
+	[InlineData(5, 6, 7, 9)]
+	[InlineData(10, 14, 0, 0)]
+	public void Each_hero_fires_on_its_cooldown_and_its_bullets_damage_enemies(int a, int b, int c, int d)
+	{
+		var play = FightWithTargets();
+		foreach (int hero in new[] { a, b, c, d }.Distinct().Where(h => h != 0)) Fight.GetMan(hero);
+		string screen = "";
+		for (int i = 0; i < 25; i++)
+		{
+			play.WaitChoosing(1);
+			screen += play.Run("show");
+		}
+		// The bombs of hero 2 (ZiDan_5_FenLiuPao) count their damage under 5.
+		foreach (int hero in new[] { 0, a, b, c, d }.Distinct()) Assert.True(Damage(hero == 2 ? 5 : hero) > 0, "hero " + hero);
+		Assert.Matches(@"\[pf_TMP_damage\(Clone\)\] \d+", screen);
+	}
+
+	[Fact]
+	public void Support_heroes_poison_buff_summon_and_teleport()
+	{
+		var play = FightWithTargets();
+		Fight.GetMan(8);
+		Fight.GetMan(11);
+		Fight.GetMan(12);
+		Fight.GetMan(13);
+		play.WaitChoosing(14);
+		Assert.True(Damage(98) > 0);
+		Assert.True(C_Fight_LvUpData.DamChange.Where((d, i) => i != 11).Sum() > 0);
+		Assert.Contains(Fight.tData.ChangShang_Enemy, e => e is E_23);
+		Assert.Contains(Fight.tShow.All_E_GameObject, e => e.transform.localPosition.x > 100);
+	}
+
+	[Fact]
+	public void Nothing_fires_after_the_fight_end()
+	{
+		var play = FightWithTargets();
+		play.Run("wait 5");
+		Assert.True(Damage(0) > 0);
+		Fight.cost_Hp_U(100000);
+		play.Run("wait 4");
+		Assert.DoesNotContain(Engine.AllObjects(), g => g.name == "pf_ZiDan_0(Clone)");
+	}
+
+	[Fact]
+	public void Level_up_opens_the_learn_panel_and_choose_refresh_ban_hide_work()
+	{
+		var play = new Play();
+		play.Run("seed 11");
+		play.ToFight();
+		Fight.AddExp(C_Fight_LvUpData.Exp_LvUpNeed + 3);
+		Assert.Equal(2, C_Fight_LvUpData.Lv);
+		Assert.Equal(3f, C_Fight_LvUpData.Exp);
+		Assert.Equal(0f, Time.timeScale);
+		string panel = play.Run("show");
+		Assert.Contains("[texts_Learn_Title_2]", panel);
+		Assert.Contains("[TMP_Refresh_Learn_Time] 3", panel);
+
+		Assert.Contains("[TMP_Refresh_Learn_Time] 2", play.Run("click C_Fight_Learn.click_Refresh_Learn", "show"));
+		int pool = Fight.tFightLearn.All_Learns.Count;
+		play.Run("click C_Fight_Learn.click_Ban_Learn 1");
+		Assert.Equal(2, Fight.tData.Ban_Time);
+		Assert.True(Fight.tFightLearn.All_Learns.Count < pool);
+
+		play.Run("click C_Fight_Learn.click_Learn_Hide");
+		Assert.False(Fight.tFightLearn.Image_Learn_BG.gameObject.activeSelf);
+		Assert.Equal(0f, Time.timeScale);
+		play.Run("click C_Fight_Learn.click_Learn_unHide");
+		Assert.True(Fight.tFightLearn.Image_Learn_BG.gameObject.activeSelf);
+
+		play.Run("click C_Fight_Learn.click_Choose_OneLearn 0");
+		Assert.Equal(1f, Time.timeScale);
+		Assert.False(Fight.tFightLearn.Image_Learn_BG.gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void A_new_hero_learn_brings_the_hero_on_and_unlocks_higher_learns()
+	{
+		var play = new Play();
+		play.ToFight();
+		Fight.tFightLearn.All_Learns.Clear();
+		for (int i = 0; i < 3; i++) Fight.tFightLearn.All_Learns_AddLearn(new Learn_2_ZiDan());
+		Fight.LvUp_NoNeedExp();
+		Assert.Contains("疯狂炸弹", play.Run("show"));
+		play.Run("click C_Fight_Learn.click_Choose_OneLearn 0");
+		Assert.Equal(2, C_Fight_LvUpData.U_Man[4]);
+		Assert.Equal(new[] { "2_-1" }, Fight.tData.hero_Learn_Five.Select(l => l.Id));
+		Assert.Contains("[texts_Man_Lv_4] Lv1", play.Run("show"));
+		// Bullet 2 on the field unlocks Learn_0_7 (afterLearn_checkAddHighSkill) and its own learns (afterLearn).
+		Assert.Contains(Fight.tFightLearn.All_Learns, l => l.Id == "0_7");
+		Assert.Contains(Fight.tFightLearn.All_Learns, l => l.Id == "2_0");
+		play.Run("wait 4.5");
+		Assert.Contains(Engine.AllObjects(), g => g.name == "pf_ZiDan_Before_2(Clone)");
+	}
+
+	[Fact]
+	public void A_ban_with_fewer_than_six_learns_is_refused_and_a_full_field_drops_hero_learns()
+	{
+		var play = new Play();
+		play.ToFight();
+		Fight.tFightLearn.All_Learns.RemoveRange(0, Fight.tFightLearn.All_Learns.Count - 5);
+		Fight.LvUp_NoNeedExp();
+		play.Run("click C_Fight_Learn.click_Ban_Learn 0");
+		Assert.Equal(3, Fight.tData.Ban_Time);
+		Assert.True(Fight.tFightLearn.Image_Ban_News[1].gameObject.activeSelf);
+		play.Run("click C_Fight_Learn.click_Choose_OneLearn 0");
+
+		foreach (int hero in new[] { 3, 4, 5, 6 }) Fight.GetMan(hero);
+		Assert.DoesNotContain(Fight.tFightLearn.All_Learns, l => l.whichLearn == -1);
+		Fight.GetMan(7);
+		Assert.DoesNotContain(7, C_Fight_LvUpData.U_Man);
+	}
+
+	[Fact]
+	public void Big_moves_run_when_their_learns_call_them()
+	{
+		var play = new Play();
+		play.ToFight();
+		Fight.tFightLearn.afterLearn(new Learn_0_11());
+		Fight.tFightLearn.afterLearn(new Learn_9_6());
+		play.WaitChoosing(20);
+		play.Run("wait 0.5");
+		Assert.True(Engine.AllObjects().Count(g => g.name == "pf_ZiDan_0(Clone)") >= 18);
+		play.WaitChoosing(8);
+		Assert.Contains(Engine.AllObjects(), g => g.name == "pf_ZiDan_9_LiHuo_Jian(Clone)");
+	}
+
+	[Fact]
+	public void Stats_panel_lists_damage_per_source_largest_first()
+	{
+		var play = new Play();
+		play.ToFight();
+		Fight.TongJi_Add(0, 30);
+		Fight.TongJi_Add(98, 10);
+		Fight.TongJi_Add(0, 30);
+		Fight.TongJi_Add(99, 20);
+		string screen = play.Run("key Space", "show");
+		Assert.Equal(0f, Time.timeScale);
+		Assert.Contains("[texts_TongJi_Name_0] 火球", screen);
+		Assert.Contains("[texts_TongJi_BiLi_0] 66.67%", screen);
+		Assert.Contains("[texts_TongJi_Dam_0] 60", screen);
+		Assert.Contains("[texts_TongJi_Name_1] 敌方队伍", screen);
+		Assert.Contains("[texts_TongJi_Name_2] 中毒", screen);
+		play.Run("click C_Fight_Show.clickClose_TongJi");
+		Assert.Equal(1f, Time.timeScale);
+		Assert.DoesNotContain("texts_TongJi_Name", play.Run("show"));
+	}
+
+	[Fact]
+	public void Hero_info_lists_its_learns_with_counts()
+	{
+		var play = new Play();
+		play.ToFight();
+		Fight.tData.hero_Learn_One.Add(new Learn_0_0());
+		Fight.tData.hero_Learn_One.Add(new Learn_0_3());
+		Fight.tData.hero_Learn_One.Add(new Learn_0_0());
+		string info = play.Run("click C_Fight_Show.show_Hero_Info 0", "show");
+		Assert.Contains("[text_Hero_Info] 火球", info);
+		Assert.Contains("·火球伤害+60%\u00A0\u00A0\u00A0\u00A0x2", info);
+		Assert.Contains("·火球弹道数量+1，伤害-20%", info);
+		Assert.DoesNotContain("text_Hero_Info", play.Run("click C_Fight_Show.close_show_Hero_Info", "show"));
+	}
+}
