@@ -76,7 +76,7 @@ public class ExtrasTests
 		Assert.Equal(0f, Time.timeScale);
 		Assert.Contains("吸血面具", panel);
 		Assert.False(Fight.tFightYiWu.images_RewardYiWu[2].gameObject.activeSelf);
-		BaseYiWu chosen = Fight.tFightYiWu.All_YiWu.First(y => panel.Contains(y.Name + "\n") || panel.Contains("[texts_RewardYiWu_Name_0] " + y.Name));
+		BaseYiWu chosen = Fight.tFightYiWu.All_YiWu.First(y => panel.Contains("[texts_RewardYiWu_Name_0] " + y.Name));
 		play.Run("click C_Fight_YiWu.click_Choose_YiWu 0");
 		Assert.Equal(1f, Time.timeScale);
 		Assert.Same(chosen, Fight.tData.U_YiWu[0]);
@@ -109,7 +109,7 @@ public class ExtrasTests
 		Assert.False(Fight.tData.U_Spell[0].CD_done);
 		play.Run("click C_Fight_Spell.click_Spell 0");
 		Assert.Equal(mp - 15, Fight.tData.Mp, 2);
-		play.Run("wait 15.5");
+		play.WaitChoosing(16);
 		Assert.True(Fight.tData.U_Spell[0].CD_done);
 	}
 
