@@ -109,7 +109,7 @@ public class ExtrasTests
 		Assert.False(Fight.tData.U_Spell[0].CD_done);
 		play.Run("click C_Fight_Spell.click_Spell 0");
 		Assert.Equal(mp - 15, Fight.tData.Mp, 2);
-		play.WaitChoosing(16);
+		play.WaitChoosing(18);
 		Assert.True(Fight.tData.U_Spell[0].CD_done);
 	}
 

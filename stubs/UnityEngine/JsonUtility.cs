@@ -13,7 +13,7 @@ namespace UnityEngine
 	public static class JsonUtility
 	{
 		static IEnumerable<FieldInfo> Fields(Type t) => t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
-			.Where(f => !f.IsNotSerialized && (f.IsPublic || f.GetCustomAttribute<SerializeField>() != null));
+			.Where(f => !f.Attributes.HasFlag(FieldAttributes.NotSerialized) && (f.IsPublic || f.GetCustomAttribute<SerializeField>() != null));
 
 		public static string ToJson(object obj)
 		{
