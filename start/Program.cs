@@ -93,7 +93,7 @@ public class GameStart
 		}
 		catch (TargetInvocationException e)
 		{
-			output.WriteLine("error in " + target + ": " + e.InnerException);
+			output.WriteLine("error in " + target + ": " + e.InnerException.GetType().Name + ": " + e.InnerException.Message);
 		}
 	}
 

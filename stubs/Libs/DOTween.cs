@@ -15,7 +15,7 @@ namespace DG.Tweening
 
 	public enum Ease { Unset, Linear, InQuad, OutQuad, InOutQuad, InCirc, OutCirc, InOutSine, OutBack }
 	public enum LoopType { Restart, Yoyo, Incremental }
-	public enum RotateMode { Fast, FastBeyond360, WorldAxisAdd, LocalAxisAdd }
+	public enum RotateMode { Fast, FastBeyond360, LocalAxisAdd }
 
 	public class Tween
 	{
@@ -242,9 +242,6 @@ namespace DG.Tweening
 		public static Tweener DOScale(this Transform tr, Vector3 endValue, float duration) =>
 			Targeted(Tweener.Vec(() => tr.localScale, v => tr.localScale = v, _ => endValue, duration), tr);
 
-		public static Tweener DOScale(this Transform tr, float endValue, float duration) =>
-			tr.DOScale(new Vector3(endValue, endValue, endValue), duration);
-
 		static Vector3 Shortest(Vector3 from, Vector3 to)
 		{
 			float D(float a, float b) { float d = (b - a) % 360; if (d > 180) d -= 360; if (d < -180) d += 360; return a + d; }
@@ -257,7 +254,7 @@ namespace DG.Tweening
 			Func<Vector3> get = () => { startRot = local ? tr.localRotation : tr.rotation; return startRot.eulerAngles; };
 			Action<Vector3> set;
 			Func<Vector3, Vector3> end;
-			if (mode == RotateMode.LocalAxisAdd || mode == RotateMode.WorldAxisAdd)
+			if (mode == RotateMode.LocalAxisAdd)
 			{
 				set = v => { Quaternion q = startRot * Quaternion.Euler(v); if (local) tr.localRotation = q; else tr.rotation = q; };
 				get = () => { startRot = local ? tr.localRotation : tr.rotation; return Vector3.zero; };

@@ -20,7 +20,7 @@ namespace Steamworks
 		public AppId_t(uint id) { m_AppId = id; }
 	}
 
-	public enum EOverlayToStoreFlag { k_EOverlayToStoreFlag_None = 0, k_EOverlayToStoreFlag_AddToCart = 1 }
+	public enum EOverlayToStoreFlag { k_EOverlayToStoreFlag_None = 0 }
 
 	public static class SteamUserStats
 	{

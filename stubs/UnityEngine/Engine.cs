@@ -42,7 +42,6 @@ namespace UnityEngine
 		public static void Step(float realDt)
 		{
 			SceneManagement.SceneManager.DoPending();
-			Time.unscaledDeltaTime = realDt;
 			Time.deltaTime = realDt * Time.timeScale;
 			Time.time += Time.deltaTime;
 			Time.realtimeSinceStartup += realDt;
@@ -109,12 +108,11 @@ namespace UnityEngine
 	{
 		public static float timeScale = 1;
 		public static float deltaTime;
-		public static float unscaledDeltaTime;
 		public static float time;
 		public static float realtimeSinceStartup;
 	}
 
-	public enum KeyCode { None = 0, Space = 32, L = 108, Escape = 27 }
+	public enum KeyCode { None = 0, Space = 32, L = 108 }
 
 	public static class Input
 	{

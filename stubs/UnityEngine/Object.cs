@@ -166,7 +166,6 @@ namespace UnityEngine
 		public GameObject gameObject { get; internal set; }
 		public override string name { get => gameObject.name; set => gameObject.name = value; }
 		public Transform transform => gameObject.transform;
-		public string tag { get => gameObject.tag; set => gameObject.tag = value; }
 		public bool CompareTag(string t) => gameObject.tag == t;
 		public T GetComponent<T>() => gameObject.GetComponent<T>();
 		public bool TryGetComponent<T>(out T c) { c = GetComponent<T>(); return c != null; }

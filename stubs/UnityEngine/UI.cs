@@ -65,7 +65,6 @@ namespace UnityEngine.UI
 	public class VertexHelper
 	{
 		readonly List<UIVertex> verts = new List<UIVertex>();
-		public int currentVertCount => verts.Count;
 		public void Clear() => verts.Clear();
 		public void AddUIVertexQuad(UIVertex[] quad) => verts.AddRange(quad);
 	}
