@@ -93,7 +93,11 @@ public class C_Fight_YiWu : MonoBehaviour
 
         image_RewardYiWu_BG.gameObject.SetActive(false);
         isShowingYiWu = false;
-        tFight.tShow.Resume();
+        // 学习面板还开着时保持暂停，和 clickClose_TongJi 一样
+        if (!tFight.tFightLearn.isShowingLearn)
+        {
+            tFight.tShow.Resume();
+        }
         if (howWait_RewardYiWu > 0)
         {
             howWait_RewardYiWu--;
