@@ -167,7 +167,6 @@ namespace UnityEngine.SceneManagement
 	{
 		static readonly Dictionary<string, Action> builders = new Dictionary<string, Action>();
 		static string pending;
-		public static string activeScene;
 
 		/// <summary>Called by the start: the code that builds a scene's objects.</summary>
 		public static void Register(string name, Action builder) { builders[name] = builder; }
@@ -184,7 +183,6 @@ namespace UnityEngine.SceneManagement
 			string name = pending;
 			pending = null;
 			Engine.Clear();
-			activeScene = name;
 			builders[name]();
 		}
 	}

@@ -41,10 +41,9 @@ namespace UnityEngine
 			public float startRotation { get => ps.rotation; set => ps.rotation = value; }
 		}
 		float rotation;
-		public bool isPlaying { get; private set; }
 		public MainModule main => new MainModule(this);
-		public void Play() { isPlaying = true; }
-		public void Stop() { isPlaying = false; }
+		public void Play() { }
+		public void Stop() { }
 		public void Simulate(float t, bool withChildren, bool restart) { }
 	}
 
