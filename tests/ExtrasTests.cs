@@ -44,8 +44,8 @@ public class ExtrasTests
 		Assert.Single(growing.tESkills);
 	}
 
-	const string Loadout = "{\"if_Watch_Toturial\":true,\"Using_which_MoZuFight_FangAn\":1,\"MoZu_U_Have_ID\":[1,26,23,10],\"MoZu_U_Have_Lv\":[2,0,1,2]," +
-		"\"MoZu_U_Have_Count\":[1,1,1,1],\"multiList_MoZu_isIn\":[false,true,false, false,true,false, false,true,false, true,false,true]}";
+	const string Loadout = "{\"if_Watch_Toturial\":true,\"Using_which_MoZuFight_FangAn\":1,\"MoZu_U_Have_ID\":[1,26,23,10,9],\"MoZu_U_Have_Lv\":[2,0,1,2,0]," +
+		"\"MoZu_U_Have_Count\":[1,1,1,1,1],\"multiList_MoZu_isIn\":[false,true,false, false,true,false, false,true,false, true,false,true, false,true,false]}";
 
 	[Fact]
 	public void Modules_of_the_loadout_act_at_fight_start_and_after_spells()
@@ -57,12 +57,18 @@ public class ExtrasTests
 		Assert.Equal(2, Fight.tMoZu_Lv(1));
 		Assert.Equal(-1, Fight.tMoZu_Lv(10));
 		Assert.Equal(-1, Fight.tMoZu_Lv(7));
+		Assert.Contains(Engine.AllObjects(), g => g.GetComponent<OtherManDo_0>() != null);
 
 		Fight.tFightSpell.GetSpell(new Spell_9());
 		Fight.tFightSpell.change_Mp(100);
 		float exp = C_Fight_LvUpData.Exp + (C_Fight_LvUpData.Lv - 1) * 1000;
 		play.Run("click C_Fight_Spell.click_Spell 0");
 		Assert.Equal(exp + 3, C_Fight_LvUpData.Exp + (C_Fight_LvUpData.Lv - 1) * 1000);
+
+		// The module hero of MoZu_9 walks to enemies and strikes them.
+		play.WaitChoosing(10);
+		Fight.set_TongJi();
+		Assert.Contains(Fight.all_TongJi, t => t.ZiDan == 99 && t.Dam > 0);
 	}
 
 	[Fact]
