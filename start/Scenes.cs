@@ -245,7 +245,8 @@ public static class Scenes
 
 		// Enemies: every Id the enemy classes use, normal, elite and boss.
 		var damageNumber = Prefab("pf_TMP_damage", 0, typeof(TextMeshProUGUI)).GetComponent<TextMeshProUGUI>();
-		for (int i = 0; i < show.pf_Enemy.Length; i++) show.pf_Enemy[i] = Enemy("pf_Enemy_" + i, false, damageNumber);
+		// E_20 charges its health (ESkill_XuNeng_Action shows it), so it has a bar like the elites.
+		for (int i = 0; i < show.pf_Enemy.Length; i++) show.pf_Enemy[i] = Enemy("pf_Enemy_" + i, i == 20, damageNumber);
 		for (int i = 0; i < show.pf_Enemy_JingYing.Length; i++) show.pf_Enemy_JingYing[i] = Enemy("pf_Enemy_JingYing_" + i, true, damageNumber);
 		for (int i = 0; i < show.pf_Enemy_BOSS.Length; i++) show.pf_Enemy_BOSS[i] = Enemy("pf_Enemy_BOSS_" + i, true, damageNumber);
 		show.pf_Enemy[24].gameObject.AddComponent<ZiDan_12_DuChong>();
