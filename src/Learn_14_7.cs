@@ -11,7 +11,7 @@ public class Learn_14_7 : BaseLearn
 	public Learn_14_7()
     {
         Name = "巨雷";
-        Id = "14_0";
+        Id = "14_7";
         Info = "雷光柱体型+25%，伤害+150%";
         ZiDan = 14;
         whichLearn = 7;

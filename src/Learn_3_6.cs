@@ -8,8 +8,7 @@ public class Learn_3_6:BaseLearn
     public Learn_3_6()
     {
         Name = "雷击";
-        // Id "3_5" is also used by Learn_3_5.
-        Id = "3_5";
+        Id = "3_6";
         Info = "电磁圈每秒对随机1个敌人雷击";
         ZiDan = 3;
         whichLearn = 6;

@@ -142,6 +142,20 @@ public class HeroTests
 	}
 
 	[Fact]
+	public void A_chosen_learn_runs_its_own_action()
+	{
+		var play = new Play();
+		play.ToFight();
+		Fight.tFightLearn.All_Learns.Clear();
+		for (int i = 0; i < 3; i++) Fight.tFightLearn.All_Learns_AddLearn(new Learn_14_7());
+		Fight.LvUp_NoNeedExp();
+		play.Run("click C_Fight_Learn.click_Choose_OneLearn 0");
+		Assert.Equal(1.5, C_Fight_LvUpData.DamChange[14], 3);
+		Assert.Equal(1, C_Fight_LvUpData.LvUp_14[7]);
+		Assert.DoesNotContain(Fight.tFightLearn.All_Learns, l => l.Id == "14_0");
+	}
+
+	[Fact]
 	public void Big_moves_run_when_their_learns_call_them()
 	{
 		var play = new Play();
