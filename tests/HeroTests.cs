@@ -146,6 +146,7 @@ public class HeroTests
 	{
 		var play = new Play();
 		play.ToFight();
+		Fight.GetMan(14);
 		Fight.tFightLearn.All_Learns.Clear();
 		for (int i = 0; i < 3; i++) Fight.tFightLearn.All_Learns_AddLearn(new Learn_14_7());
 		Fight.LvUp_NoNeedExp();
