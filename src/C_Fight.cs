@@ -32,8 +32,6 @@ public class C_Fight : MonoBehaviour
     private MoZu_Spell_0_WhenFightStart tMoZu_Spell_0 = new MoZu_Spell_0_WhenFightStart();
     public MoZu_Spell_1_AfterSpell tMoZu_Spell_1 = new MoZu_Spell_1_AfterSpell();
 
-    private float time_StopMakeEnemy;//本阶段最后一只怪出现的时间
-    private float time_JieDuan_Start;
 
     void Awake()
     {
@@ -129,7 +127,6 @@ public class C_Fight : MonoBehaviour
     void start_JieDuan(int which)
     {
         tData.tMap_JieDuan = which;
-        time_JieDuan_Start = Time.time;
         C_Fight_MakeEnemy tMakeEnemy = new C_Fight_MakeEnemy();
         tMakeEnemy.tFight = this;
         if (C_Fight_LvUpData.whichNanDu_choose == 4)
@@ -175,8 +172,8 @@ public class C_Fight : MonoBehaviour
     /// </summary>
     public void set_time_StopMakeEnemy(float time, int howMany, float perTime)
     {
-        time_StopMakeEnemy = time + (howMany - 1) * perTime;
-        Timer.Wait(time_StopMakeEnemy + 1, () =>
+        //本阶段最后一只怪出现的时间，再过1秒开始检查
+        Timer.Wait(time + (howMany - 1) * perTime + 1, () =>
         {
             check_JieDuan_End();
         });
