@@ -10,7 +10,7 @@ using UnityEngine.UI;
 
 /// <summary>
 /// The start: builds the scenes, runs the frame loop at a fixed step and reads typed commands
-/// (click, key, mouse, wait, seed, show, quit) in place of the mouse and keyboard.
+/// (click, key, mouse, wait, make, seed, show, quit) in place of the mouse and keyboard.
 /// </summary>
 public class GameStart
 {
@@ -50,6 +50,7 @@ public class GameStart
 				case "key": Input.PressKey(Enum.Parse<KeyCode>(w[1])); Engine.Step(Step); break;
 				case "mouse": Input.mousePosition = new Vector3(F(w[1]), F(w[2]), 0); break;
 				case "wait": Wait(F(w[1])); break;
+				case "make": Make(w[1], w.Skip(2).Select(F).ToArray()); break;
 				case "seed": UnityEngine.Random.InitState(int.Parse(w[1])); break;
 				case "show": Show(); break;
 				case "quit": return false;
@@ -95,6 +96,21 @@ public class GameStart
 		{
 			output.WriteLine("error in " + target + ": " + e.InnerException.GetType().Name + ": " + e.InnerException.Message);
 		}
+	}
+
+	/// <summary>Makes one of the fight's loose bullets (Scenes.Loose) on its bullet layer, at x y when given.</summary>
+	void Make(string name, float[] at)
+	{
+		C_Fight_Show show = UnityEngine.Object.FindObjectOfType<C_Fight_Show>();
+		if (show == null || !Scenes.Loose.TryGetValue(name, out GameObject prefab))
+		{
+			output.WriteLine("no " + name + " to make here");
+			return;
+		}
+		GameObject bullet = UnityEngine.Object.Instantiate(prefab);
+		bullet.transform.SetParent(show.image_ZiDan_BG.transform);
+		bullet.transform.localScale = new Vector2(1, 1);
+		if (at.Length == 2) bullet.transform.localPosition = new Vector2(at[0], at[1]);
 	}
 
 	/// <summary>Prints each active text of the scene with its object's name: the screen.</summary>

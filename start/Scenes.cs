@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using TMPro;
@@ -11,6 +12,9 @@ using UnityEngine.UI;
 /// </summary>
 public static class Scenes
 {
+	/// <summary>The bullets of zidan_DALSAZA.cs that no code of the fight makes, by prefab name: the start's make command makes them.</summary>
+	public static readonly Dictionary<string, GameObject> Loose = new Dictionary<string, GameObject>();
+
 	static GameObject Obj(string name, Transform parent, params Type[] comps)
 	{
 		var g = new GameObject(name);
@@ -165,6 +169,7 @@ public static class Scenes
 		Prefabs(show, fight);
 		show.images_ToFight_Enemy_icon = new Image[7];
 		Fill(show);
+		LooseBullets(show);
 		Fill(learn);
 		Fill(spell);
 		Fill(yiWu);
@@ -325,6 +330,21 @@ public static class Scenes
 		doMan.tManBody = Add<Image>("tManBody", man0.transform);
 		for (int i = 0; i < 2; i++) doMan.pf_attackAnimation[i] = Prefab("pf_attackAnimation_" + i, 120, typeof(ZiDan_other_7_MoZuMan0));
 		show.pf_image_MuZuMan_0 = man0.GetComponent<Image>();
+	}
+
+	static void LooseBullets(C_Fight_Show show)
+	{
+		// The ground spike makes each next segment from its own prefab, on the enemies' layer, from the bottom left.
+		GameObject diCi = Prefab("pf_ZiDan_4_DiCi", 80, typeof(Image), typeof(ZiDan_DiCi));
+		var spike = diCi.GetComponent<ZiDan_DiCi>();
+		spike.pf_ZiDan_4_DiCi = diCi.GetComponent<Image>();
+		spike.image_MakeEnemy_BG = show.image_MakeEnemy_BG;
+		spike.BornPos = new Vector2(-400, -400);
+		spike.tX_PianYi = 60;
+		Loose["pf_ZiDan_4_DiCi"] = diCi;
+		Loose["pf_ZiDan_DuDan"] = Prefab("pf_ZiDan_DuDan", 150, typeof(ZiDan_DuDan));
+		Loose["pf_ZiDan_LuoXuanDan"] = Prefab("pf_ZiDan_LuoXuanDan", 40, typeof(ZiDan_LuoXuanDan));
+		Loose["pf_ZiDan_ShiZi"] = Prefab("pf_ZiDan_ShiZi", 100, typeof(ZiDan_ShiZi));
 	}
 
 	static Image Enemy(string name, bool withBar, TextMeshProUGUI damageNumber)

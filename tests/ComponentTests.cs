@@ -31,10 +31,12 @@ public class ComponentTests
 	}
 
 	[Fact]
-	public void Wishlist_button_opens_the_store_overlay_while_steam_runs()
+	public void Wishlist_button_opens_the_store_overlay_only_while_steam_runs()
 	{
 		var play = new Play();
 		Assert.Contains("Steam overlay: store page of app 0", play.Run("click SteamScript.click_AddToSteamWishlist"));
+		Play.Find<SteamManager>().enabled = false;
+		Assert.DoesNotContain("Steam overlay", play.Run("click SteamScript.click_AddToSteamWishlist"));
 	}
 
 	[Fact]
@@ -68,6 +70,49 @@ public class ComponentTests
 		Assert.True(enemy.currentHealth < 1000);
 		play.Run("wait 3.5");
 		Assert.DoesNotContain(Engine.AllObjects(), g => g.GetComponent<ZiDan_Laser>() != null);
+	}
+
+	[Fact]
+	public void Loose_bullets_made_from_the_start_hit_and_slow_what_they_cross()
+	{
+		var play = new Play();
+		play.ToFight();
+		Health Enemy(float x, float y, bool stunned)
+		{
+			Fight.tShow.MakeEnemy(new E_2(), new Vector2(x, y), false, 0);
+			Health e = Fight.tShow.All_E_GameObject.Last().GetComponent<Health>();
+			e.currentHealth = 1000;
+			e.transform.localPosition = new Vector3(x, y, 0);
+			if (stunned) e.add_Stun(100);
+			return e;
+		}
+		int Spikes() => Engine.AllObjects().Count(g => g.GetComponent<ZiDan_DiCi>() != null);
+
+		Health spiked = Enemy(-280, -240, true);
+		play.Run("make pf_ZiDan_4_DiCi", "wait 0.5");
+		Assert.True(Spikes() > 1);
+		Assert.True(spiked.currentHealth < 1000);
+		play.Run("wait 2.5");
+		Assert.Equal(0, Spikes());
+
+		Health walker = Enemy(300, 300, false);
+		play.Run("make pf_ZiDan_DuDan 300 300", "wait 0.1");
+		float x = walker.transform.localPosition.x;
+		play.Run("wait 1");
+		Assert.InRange(x - walker.transform.localPosition.x, 10, 20);
+		Assert.True(walker.currentHealth <= 980);
+		Play.Find<ZiDan_DuDan>().transform.localPosition = new Vector3(-800, 0, 0);
+		play.Run("wait 0.1");
+		x = walker.transform.localPosition.x;
+		play.Run("wait 1");
+		Assert.InRange(x - walker.transform.localPosition.x, 45, 55);
+
+		Health crossed = Enemy(-100, 0, true);
+		play.Run("make pf_ZiDan_ShiZi -100 -300", "wait 3");
+		Assert.True(crossed.currentHealth <= 950);
+		Health hit = Enemy(-100, 400, true);
+		play.Run("make pf_ZiDan_LuoXuanDan -100 400", "wait 0.2");
+		Assert.Equal(990, hit.currentHealth);
 	}
 
 	[Fact]
