@@ -618,6 +618,19 @@ public class Health : MonoBehaviour
         }
     }
 
+    public void change_poison_InTime(int how, float howTime)
+    {
+        change_poison(how);
+        Timer.Wait(howTime, () =>
+        {
+            if(currentHealth > 0)
+            {
+                // 毒虫 adds 1 to every change, so the layer it added is taken back too.
+                change_poison(-how - (tFight.check_if_HaveYiWu(28) ? 2 : 0));
+            }
+        });
+    }
+
     public void change_HuDun(int how)
     {
         HuDun_count += how;

@@ -53,17 +53,19 @@ public class ParticleFollowRotation : MonoBehaviour
 public class ZiDan_5_FenLiuPao : MonoBehaviour
 {
     private int attackDamage = 30; // 攻击伤害
+    private int howPoison = 5; // 中毒层数
 
     /// <summary>
-    /// The object is destroyed when the grow from 0.3 to 1 finishes, so enemies are hit only during
-    /// those 0.3s.
+    /// The object is destroyed when the grow from 0.3 to full size finishes, so enemies are hit
+    /// only during those 0.3s. Each 2_5 learn makes full size 60% larger.
     /// </summary>
     void Start()
     {
+        float tScale = 1 + 0.6f * C_Fight_LvUpData.LvUp_2[5];//范围+60%
         // 初始化变换属性
-        transform.localScale = new Vector2(0.3f, 0.3f);
+        transform.localScale = new Vector2(0.3f * tScale, 0.3f * tScale);
         // 放大动画
-        transform.DOScale((Vector2)new Vector2(1f, 1f), 0.3f).OnComplete(() =>
+        transform.DOScale((Vector2)new Vector2(tScale, tScale), 0.3f).OnComplete(() =>
         {
             Destroy(gameObject);
         });
@@ -77,7 +79,16 @@ public class ZiDan_5_FenLiuPao : MonoBehaviour
             Health health = other.GetComponent<Health>();
             if (health != null)
             {
-                health.TakeDamage(attackDamage, 5, 1);
+                int finalDam = (int)((attackDamage + C_Fight_LvUpData.BaseDamChange[2] + C_Fight_LvUpData.Atk_U) * (1 + C_Fight_LvUpData.DamChange[2]));
+                health.TakeDamage(finalDam, 2, 1);
+                if (C_Fight_LvUpData.LvUp_2[3] >= 1)//减速30%，持续4秒
+                {
+                    health.change_Spe_InTime(-0.3f, 4f);
+                }
+                if (C_Fight_LvUpData.LvUp_2[4] >= 1)//中毒5秒
+                {
+                    health.change_poison_InTime(howPoison, 5f);
+                }
             }
         }
     }
@@ -99,6 +110,11 @@ public class ZiDan_6_BaoXiong : MonoBehaviour
 
     void Start()
     {
+        LiveTime += 30 * C_Fight_LvUpData.LvUp_1[1];//存活时长+3秒
+        if (tShow.tFight.check_if_HaveYiWu(17))//召唤石：+3秒
+        {
+            LiveTime += 30;
+        }
         slider_HP.maxValue = LiveTime;
         show_Hp();
         Loop_MinHp();
@@ -119,7 +135,8 @@ public class ZiDan_6_BaoXiong : MonoBehaviour
 
     /// <summary>
     /// This shows the attack body only while LiveTime &gt; 0. It grows over 0.6s, shrinks over
-    /// 0.5s, hides, then searches again after 0.7s.
+    /// 0.5s, hides, then searches again after 0.7s. 1_2 and 1_3 each make it 60% larger, relic 33
+    /// 30%.
     /// </summary>
     void Loop_Make_AttackBody_two()
     {
@@ -127,11 +144,20 @@ public class ZiDan_6_BaoXiong : MonoBehaviour
         {
             image_Attack_body.gameObject.SetActive(true);
             RectTransform RT = image_Attack_body.GetComponent<RectTransform>();
-            RT.localScale = new Vector2(1f, 1f);
-            RT.DOScale(new Vector2(1.5f, 1.5f), 0.6f).SetLink(image_Attack_body.gameObject).OnComplete(delegate ()
+            float tScale = 1 + 0.6f * (C_Fight_LvUpData.LvUp_1[2] + C_Fight_LvUpData.LvUp_1[3]) + (tShow.tFight.check_if_HaveYiWu(33) ? 0.3f : 0f);
+            RT.localScale = new Vector2(tScale, tScale);
+            if (C_Fight_LvUpData.LvUp_1[6] >= 1)//脚下生成电磁圈
             {
-                RT.DOScale(new Vector2(1f, 1f), 0.5f).SetLink(image_Attack_body.gameObject).OnComplete(delegate ()
+                tShow.MakeZiDan_3(0, transform.localPosition, true, 0);
+            }
+            RT.DOScale(new Vector2(1.5f * tScale, 1.5f * tScale), 0.6f).SetLink(image_Attack_body.gameObject).OnComplete(delegate ()
+            {
+                RT.DOScale(new Vector2(tScale, tScale), 0.5f).SetLink(image_Attack_body.gameObject).OnComplete(delegate ()
                 {
+                    if (C_Fight_LvUpData.LvUp_1[8] >= 1)//每次怒砸后伤害+1%
+                    {
+                        tShow.tFight.tFightLearn.change_DamUp(1, 0.01);
+                    }
                     image_Attack_body.gameObject.SetActive(false);
                     Timer.Wait(0.7f, new TimerHandle(() =>
                     {
@@ -230,6 +256,7 @@ public class ZiDan_6_BaoXiong : MonoBehaviour
 public class ZiDan_6_BaoXiong_AttackBody : MonoBehaviour
 {
     private int attackDamage = 30; // 攻击伤害
+    private int howPoison = 5; // 中毒层数
 
     void Start()
     {
@@ -244,10 +271,18 @@ public class ZiDan_6_BaoXiong_AttackBody : MonoBehaviour
             Health health = other.GetComponent<Health>();
             if (health != null)
             {
-                // Each trigger entry deals 30 damage and adds 1.5s of stun, so re-entering the
-                // trigger applies the stun again.
-                health.TakeDamage(attackDamage, 1, 1);
-                health.add_Stun(1.5f);
+                // Each trigger entry deals damage again; with 1_4 it also adds 1.5s of stun, and
+                // with 1_7 poison for 5s.
+                int finalDam = (int)((attackDamage + C_Fight_LvUpData.BaseDamChange[1] + C_Fight_LvUpData.Atk_U) * (1 + C_Fight_LvUpData.DamChange[1]));
+                health.TakeDamage(finalDam, 1, 1);
+                if (C_Fight_LvUpData.LvUp_1[4] >= 1)
+                {
+                    health.add_Stun(1.5f);
+                }
+                if (C_Fight_LvUpData.LvUp_1[7] >= 1)
+                {
+                    health.change_poison_InTime(howPoison, 5f);
+                }
             }
         }
     }

@@ -41,9 +41,57 @@ public class HeroTests
 			play.WaitChoosing(1);
 			screen += play.Run("show");
 		}
-		// The bombs of hero 2 (ZiDan_5_FenLiuPao) count their damage under 5.
-		foreach (int hero in new[] { 0, a, b, c, d }.Distinct()) Assert.True(Damage(hero == 2 ? 5 : hero) > 0, "hero " + hero);
+		foreach (int hero in new[] { 0, a, b, c, d }.Distinct()) Assert.True(Damage(hero) > 0, "hero " + hero);
 		Assert.Matches(@"\[pf_TMP_damage\(Clone\)\] \d+", screen);
+	}
+
+	static void Choose(Play play, BaseLearn learn)
+	{
+		Fight.tFightLearn.All_Learns.Clear();
+		for (int i = 0; i < 3; i++) Fight.tFightLearn.All_Learns_AddLearn(learn);
+		Fight.LvUp_NoNeedExp();
+		play.Run("click C_Fight_Learn.click_Choose_OneLearn 0");
+	}
+
+	/// <summary>Watches 16 s of the bear and the bombs: the damage credited to each, the largest smash and whether a bomb poisoned.</summary>
+	static (long bear, long bombs, float smash, bool poison) Watch(Play play)
+	{
+		C_Fight_LvUpData.Exp_LvUpNeed = 1000000;
+		long bear = Damage(1), bombs = Damage(2);
+		float smash = 0;
+		bool poison = false;
+		for (int i = 0; i < 160; i++)
+		{
+			play.Run("wait 0.1");
+			foreach (GameObject g in Engine.AllObjects().Where(g => g.activeInHierarchy && g.name == "image_Attack_body")) smash = System.Math.Max(smash, g.transform.localScale.x);
+			poison |= Fight.tShow.All_E_GameObject.Any(e => e.GetComponent<Health>().tE_C.Poison > 0);
+		}
+		return (Damage(1) - bear, Damage(2) - bombs, smash, poison);
+	}
+
+	[Fact]
+	public void Bear_and_bombs_credit_their_own_damage_which_their_learns_raise_widen_and_poison()
+	{
+		var play = FightWithTargets();
+		Fight.tData.Crt = 0;
+		Fight.tFightYiWu.All_YiWu.Clear();
+		Fight.GetMan(1);
+		Fight.GetMan(2);
+		var before = Watch(play);
+		Assert.True(before.bear > 0 && before.bombs > 0);
+		Assert.Equal(0, Damage(5));
+		Assert.InRange(before.smash, 1f, 1.5f);
+		Assert.False(before.poison);
+
+		foreach (BaseLearn learn in new BaseLearn[] { new Learn_1_9(), new Learn_2_7(), new Learn_1_2(), new Learn_2_4() }) Choose(play, learn);
+		var after = Watch(play);
+		Assert.True(after.bear > 2 * before.bear, after.bear + " " + before.bear);
+		Assert.True(after.bombs > 2 * before.bombs, after.bombs + " " + before.bombs);
+		Assert.True(after.smash > 2f);
+		Assert.True(after.poison);
+		string stats = play.Run("key Space", "show");
+		Assert.Contains("怒熊", stats);
+		Assert.Contains("疯狂炸弹", stats);
 	}
 
 	[Fact]
