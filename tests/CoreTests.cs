@@ -43,5 +43,10 @@ public class CoreTests
 
 		File.WriteAllText(play.SaveFile, "{ broken");
 		Assert.False(saveLoad.LoadData());
+
+		string newFolder = Path.Combine(Path.GetDirectoryName(play.SaveFile), "new");
+		Application.persistentDataPath = newFolder;
+		saveLoad.SaveData();
+		Assert.True(File.Exists(Path.Combine(newFolder, "JsonData.txt")));
 	}
 }

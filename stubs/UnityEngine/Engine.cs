@@ -131,8 +131,10 @@ namespace UnityEngine
 
 	public static class Application
 	{
-		public static string persistentDataPath =
+		static string dataPath =
 			Environment.GetEnvironmentVariable("GAME_SAVE_DIR") ?? System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".game_save");
+		// As in Unity, the folder always exists when it is asked for.
+		public static string persistentDataPath { get { System.IO.Directory.CreateDirectory(dataPath); return dataPath; } set => dataPath = value; }
 		public static void Quit() { Engine.quit = true; }
 	}
 
