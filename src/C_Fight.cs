@@ -104,10 +104,10 @@ public class C_Fight : MonoBehaviour
         start_JieDuan(0);
     }
 
-    //升级所需经验
+    //升级所需经验：升级宝典（35）+100%，智慧之叶（36）-25%
     int Exp_Need(int tLv)
     {
-        return 10 * tLv;
+        return (int)(10 * tLv * (1 + (check_if_HaveYiWu(35) ? 1 : 0) - (check_if_HaveYiWu(36) ? 0.25 : 0)));
     }
 
     void Loop_FightTime()
@@ -270,7 +270,15 @@ public class C_Fight : MonoBehaviour
                     {
                         for (int j = 0; j < 1 + C_Fight_LvUpData.LvUp_0[3] && j < 3; j++)
                         {
-                            tShow.MakeZiDan_0(j);
+                            //蓝火球：10%概率
+                            if (C_Fight_LvUpData.LvUp_0[13] >= 1 && Random.Range(0, 100) < 10)
+                            {
+                                tShow.MakeZiDan_Spell_0();
+                            }
+                            else
+                            {
+                                tShow.MakeZiDan_0(j);
+                            }
                         }
                     });
                 }
@@ -432,6 +440,16 @@ public class C_Fight : MonoBehaviour
         {
             FightEnd(false);
         }
+        else if (check_if_HaveYiWu(34))//守护之树：45秒后回复1点生命
+        {
+            Timer.Wait(45, () =>
+            {
+                if (!C_Fight_LvUpData.ifFightEnd)
+                {
+                    heal_Hp_U(1);
+                }
+            });
+        }
     }
     public void heal_Hp_U(int how)
     {
@@ -509,6 +527,17 @@ public class C_Fight : MonoBehaviour
     public void afterKill(int whichZiDan)
     {
         KillNum++;
+        //螺旋镖每击杀1个敌人，50%概率伤害+1（6_1 和 6_6 每级一次）
+        if (whichZiDan == 6)
+        {
+            for (int i = 0; i < C_Fight_LvUpData.LvUp_6[1] + C_Fight_LvUpData.LvUp_6[6]; i++)
+            {
+                if (Random.Range(0, 100) < 50)
+                {
+                    tFightLearn.change_BaseDamUp(6, 1);
+                }
+            }
+        }
     }
 
     public void change_Achievement_Stat(int which, int how)

@@ -26,6 +26,7 @@ public partial class C_Fight_Learn : MonoBehaviour
     /// click_Refresh_Learn clears it on purpose to force a fresh draw.
     /// </summary>
     public bool isShowingLearn;//为啥我当时要加这个变量？
+    private int howWait_Learn = 0;//面板打开时又升的级，关闭后一个一个打开
     public Image[] Image_Ban_News = new Image[2];
     /// <summary>
     /// Index 1 is the restore button shown while the panel is hidden.
@@ -247,6 +248,10 @@ public partial class C_Fight_Learn //选择学习
                 All_Learns_AddLearn(new Learn_0_0());
                 show_Learn();
             }
+        }
+        else
+        {
+            howWait_Learn++;
         }
     }
     //ok
@@ -487,10 +492,13 @@ public partial class C_Fight_Learn //关闭学习动画
         tFight.tShow.Pause();
     }
     //ok
-    //恢复
+    //恢复：遗物面板开着时保持暂停
     void Resume()
     {
-        tFight.tShow.Resume();
+        if (!tFight.tFightYiWu.isShowingYiWu)
+        {
+            tFight.tShow.Resume();
+        }
     }
 
     void close_Learn_Animation(int tSelect)
@@ -531,10 +539,15 @@ public partial class C_Fight_Learn //关闭学习动画
     void close_Learn()
     {
         // The panel is hidden and the guard cleared together, so the next show_Learn can open it
-        // again.
+        // again. A level reached while it was open opens the next panel, which pauses again.
         Image_Learn_BG.gameObject.SetActive(false);
         isShowingLearn = false;
         Resume();
+        if (howWait_Learn > 0)
+        {
+            howWait_Learn--;
+            show_Learn();
+        }
     }
 }
 

@@ -31,13 +31,13 @@ public class C_Fight_YiWu : MonoBehaviour
         tSpell_1.tFight = tFight;
     }
 
-    //战斗开始时的遗物池：所有遗物，遗落的熊爪（33）由怒熊的学习加入
+    //战斗开始时的遗物池：游戏施加的遗物，遗落的熊爪（33）由怒熊的学习加入，天雷滚滚（0）没有效果
     public void FirstSet_YiWu()
     {
         All_YiWu = typeof(BaseYiWu).Assembly.GetTypes()
             .Where(t => t.IsSubclassOf(typeof(BaseYiWu)))
             .Select(t => (BaseYiWu)System.Activator.CreateInstance(t))
-            .Where(x => x.Id != 33)
+            .Where(x => x.Id != 33 && x.Id != 0)
             .OrderBy(x => x.Id)
             .ToList();
     }

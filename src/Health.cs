@@ -155,11 +155,12 @@ public class Health : MonoBehaviour
         }
     }
 
-    public void change_Spe(float how)
+    public void change_Spe(float how, bool ifUndo = false)
     {
         bool if_Real = true;
-        // Immunity to slows blocks only zero or negative changes. Speed-ups still apply.
-        if(tE_C.canNot_beSlow)
+        // Immunity to slows blocks only zero or negative changes. Speed-ups, and the undoing of a
+        // timed speed-up, still apply.
+        if(tE_C.canNot_beSlow && !ifUndo)
         {
             if(how <= 0)
             {
@@ -187,13 +188,18 @@ public class Health : MonoBehaviour
 
     public void change_Spe_InTime(float how, float howTime)
     {
+        // Only a change that was applied is undone: a slow that immunity refuses has nothing to undo.
+        if(tE_C.canNot_beSlow && how <= 0)
+        {
+            return;
+        }
         change_Spe(how);
         Timer.Wait(howTime, () =>
         {
             // The change is reverted only if the enemy is still alive when the timer fires.
             if(currentHealth > 0)
             {
-                change_Spe(-how);
+                change_Spe(-how, true);
             }
         });
     }

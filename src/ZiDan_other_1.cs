@@ -19,6 +19,10 @@ public class ZiDan_other_1 : MonoBehaviour
             {
                 if (target != null)
                 {
+                    if (C_Fight_LvUpData.LvUp_14[2] >= 1)//电麻痹：眩晕0.3秒
+                    {
+                        target.GetComponent<Health>().add_Stun(0.3f);
+                    }
                     target.GetComponent<Health>().TakeDamage(finalDam, whichZiDanDam, 2);
                 }
             }

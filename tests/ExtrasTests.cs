@@ -83,6 +83,12 @@ public class ExtrasTests
 		Assert.Contains("吸血面具", panel);
 		Assert.False(Fight.tFightYiWu.images_RewardYiWu[2].gameObject.activeSelf);
 		BaseYiWu chosen = Fight.tFightYiWu.All_YiWu.First(y => panel.Contains("[texts_RewardYiWu_Name_0] " + y.Name));
+		// A learn chosen under the relic panel keeps its pause.
+		Fight.tFightLearn.All_Learns.Clear();
+		for (int i = 0; i < 3; i++) Fight.tFightLearn.All_Learns_AddLearn(new Learn_0_0());
+		Fight.LvUp_NoNeedExp();
+		play.Run("click C_Fight_Learn.click_Choose_OneLearn 0", "wait 1");
+		Assert.Equal(0f, Time.timeScale);
 		play.Run("click C_Fight_YiWu.click_Choose_YiWu 0");
 		Assert.Equal(1f, Time.timeScale);
 		Assert.Same(chosen, Fight.tData.U_YiWu[0]);

@@ -86,6 +86,15 @@ public class FightTests
 		e[2].Do_beiTui(100, 0.2f);
 		play.Run("wait 0.3");
 		Assert.True(e[2].transform.localPosition.x > x2 + 50);
+
+		// A chest can't be slowed: a timed slow leaves it at its speed of 40, and a timed speed-up ends.
+		Health chest = Spawn(new E_10(), 600, 300);
+		chest.change_Spe_InTime(-0.5f, 0.5f);
+		chest.change_Spe_InTime(0.5f, 0.5f);
+		play.Run("wait 1");
+		float x = chest.transform.localPosition.x;
+		play.Run("wait 1");
+		Assert.InRange(x - chest.transform.localPosition.x, 35f, 45f);
 	}
 
 	[Fact]

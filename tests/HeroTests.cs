@@ -149,6 +149,47 @@ public class HeroTests
 		play.Run("click C_Fight_Learn.click_Choose_OneLearn 0");
 		Assert.Equal(1f, Time.timeScale);
 		Assert.False(Fight.tFightLearn.Image_Learn_BG.gameObject.activeSelf);
+
+		// Two levels at once (20 to level 3, 30 to level 4) give two panels, one after the other.
+		Fight.AddExp(17 + 30);
+		Assert.Equal(4, C_Fight_LvUpData.Lv);
+		play.Run("click C_Fight_Learn.click_Choose_OneLearn 0");
+		Assert.True(Fight.tFightLearn.Image_Learn_BG.gameObject.activeSelf);
+		Assert.Equal(0f, Time.timeScale);
+		play.Run("click C_Fight_Learn.click_Choose_OneLearn 0");
+		Assert.False(Fight.tFightLearn.Image_Learn_BG.gameObject.activeSelf);
+		Assert.Equal(1f, Time.timeScale);
+	}
+
+	[Fact]
+	public void Experience_need_doubles_with_relic_35_and_falls_a_quarter_with_relic_36()
+	{
+		var play = new Play();
+		play.ToFight();
+		Fight.tData.U_YiWu[0] = new YiWu_35();
+		Fight.LvUp_NoNeedExp();
+		Assert.Equal(40, C_Fight_LvUpData.Exp_LvUpNeed);
+		play.Run("click C_Fight_Learn.click_Choose_OneLearn 0");
+		Fight.tData.U_YiWu[0] = new YiWu_36();
+		Fight.LvUp_NoNeedExp();
+		Assert.Equal(22, C_Fight_LvUpData.Exp_LvUpNeed);
+	}
+
+	[Fact]
+	public void Spiral_dart_kills_may_add_base_damage_for_each_level_of_its_two_learns()
+	{
+		var play = new Play();
+		play.Run("seed 5");
+		play.ToFight();
+		C_Fight_LvUpData.LvUp_6[1] = 1;
+		C_Fight_LvUpData.LvUp_6[6] = 1;
+		for (int i = 0; i < 21; i++)
+		{
+			Fight.tShow.MakeEnemy(new E_2(), new Vector2(300, 0), false, 0);
+			Fight.tShow.All_E_GameObject.Last().GetComponent<Health>().TakeDamage(1000000, i < 20 ? 6 : 0, 1);
+		}
+		Assert.InRange(C_Fight_LvUpData.BaseDamChange[6], 12, 28);
+		Assert.Equal(0, C_Fight_LvUpData.BaseDamChange[0]);
 	}
 
 	[Fact]
@@ -175,6 +216,7 @@ public class HeroTests
 	public void A_ban_with_fewer_than_six_learns_is_refused_and_a_full_field_drops_hero_learns()
 	{
 		var play = new Play();
+		play.Run("seed 2");
 		play.ToFight();
 		Fight.tFightLearn.All_Learns.RemoveRange(0, Fight.tFightLearn.All_Learns.Count - 5);
 		Fight.LvUp_NoNeedExp();
