@@ -155,7 +155,7 @@ public class Health : MonoBehaviour
         }
     }
 
-    public void change_Spe(float how, bool ifUndo = false)
+    public bool change_Spe(float how, bool ifUndo = false)
     {
         bool if_Real = true;
         // Immunity to slows blocks only zero or negative changes. Speed-ups, and the undoing of a
@@ -184,16 +184,16 @@ public class Health : MonoBehaviour
 
             StartMovement();
         }
+        return if_Real;
     } //添加减速
 
     public void change_Spe_InTime(float how, float howTime)
     {
         // Only a change that was applied is undone: a slow that immunity refuses has nothing to undo.
-        if(tE_C.canNot_beSlow && how <= 0)
+        if(!change_Spe(how))
         {
             return;
         }
-        change_Spe(how);
         Timer.Wait(howTime, () =>
         {
             // The change is reverted only if the enemy is still alive when the timer fires.
