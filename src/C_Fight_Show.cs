@@ -713,6 +713,11 @@ public class C_Fight_Show : MonoBehaviour
 
     public void MakeZiDan_3(int where, Vector2 BornPos, bool useBornPos, int ifFirstShoot)
     {
+        // Without a given position the circle goes on an enemy, so nothing is made on an empty field.
+        if (!useBornPos && All_E_GameObject.Count == 0)
+        {
+            return;
+        }
         GameObject ZiDan_Animation = Instantiate(pf_ZiDan_Animation[3]);
         ZiDan_Animation.transform.SetParent(image_ZiDan_BG.transform);
         ZiDan_Animation.transform.SetAsLastSibling();
@@ -722,8 +727,6 @@ public class C_Fight_Show : MonoBehaviour
         {
             if (ifFirstShoot == 0)
             {
-                // This path assumes at least one enemy exists. FindNearestEnemy returns null on an
-                // empty field. The random branch likewise needs a non-empty list.
                 BornPos = FindNearestEnemy().transform.localPosition;
             }
             else
@@ -874,6 +877,11 @@ public class C_Fight_Show : MonoBehaviour
 
     public void MakeZiDan_9(int where)
     {
+        // The blade flies at a random enemy, so nothing is made on an empty field.
+        if (All_E_GameObject.Count == 0)
+        {
+            return;
+        }
         GameObject ZiDan_Animation = Instantiate(pf_ZiDan_Animation[9]);
         ZiDan_Animation.transform.SetParent(image_ZiDan_BG.transform);
         ZiDan_Animation.transform.SetAsLastSibling();

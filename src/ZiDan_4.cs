@@ -109,6 +109,11 @@ public class ZiDan_4 : MonoBehaviour
     }
     void DamageLoop()
     {
+        // 对象销毁后停止循环
+        if (this == null)
+        {
+            return;
+        }
         if (_targets.Count > 0)
         {
             //对所有目标造成伤害
@@ -134,8 +139,6 @@ public class ZiDan_4 : MonoBehaviour
 
         }
 
-        // This reschedules itself forever; it has no destroyed-object check, so stopping relies on
-        // the Timer.
         Timer.Wait(0.15f, () =>  // 0.15秒后执行内部逻辑
         {
             DamageLoop();  // 继续下一次循环

@@ -60,6 +60,11 @@ public class ZiDan_4_CiJi : MonoBehaviour
     }
     void DamageLoop()
     {
+        // 对象销毁后停止循环
+        if (this == null)
+        {
+            return;
+        }
         if (_targets.Count > 0)
         {
             //对所有目标造成伤害
@@ -82,7 +87,7 @@ public class ZiDan_4_CiJi : MonoBehaviour
 
         }
 
-        // Repeats every 0.15 s no matter whether the object still exists.
+        // Repeats every 0.15 s while the object exists.
         Timer.Wait(0.15f, () =>  // 0.15秒后执行内部逻辑
         {
             DamageLoop();  // 继续下一次循环

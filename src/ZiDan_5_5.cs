@@ -40,6 +40,11 @@ public class ZiDan_5_5 : MonoBehaviour
 
     void DamageLoop()
     {
+        // 对象销毁后停止循环
+        if (this == null)
+        {
+            return;
+        }
         if (_targets.Count > 0)
         {
             for (int i = 0; i < _targets.Count; i++)

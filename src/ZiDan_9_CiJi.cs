@@ -48,6 +48,11 @@ public class ZiDan_9_CiJi: MonoBehaviour
 
     private void DamageLoop()
     {
+        // 对象销毁后停止循环
+        if (this == null)
+        {
+            return;
+        }
         // 持续伤害逻辑
         if (_targets.Count > 0)
         {

@@ -34,6 +34,11 @@ public class ZiDan_other_0_LieYan : MonoBehaviour
 
     private void DamageLoop()
     {
+        // 对象销毁后停止循环
+        if (this == null)
+        {
+            return;
+        }
         // 持续伤害逻辑
         if (_targets.Count > 0)
         {

@@ -45,10 +45,10 @@ public class ZiDan_other_3 : MonoBehaviour
             
             
             
-        if (Health!=null)
+        if (Health!=null && other.CompareTag("Enemy"))
         {
-            // Exactly undoes the entry changes. Both must stay symmetric, or repeated entries and
-            // exits will accumulate.
+            // Exactly undoes the entry changes, which only an Enemy-tagged collider got. Both must
+            // stay symmetric, or repeated entries and exits will accumulate.
             Health.change_Spe(-minSpe);
             Health.change_BeDamUp(0,-0.25f);
                 

@@ -15,14 +15,18 @@ public class zidan_YanWu_moveType : MonoBehaviour
     {
         RectTransform RT = GetComponent<RectTransform>();
         // Each cycle grows to 1.1 over 1s, shrinks to 0.9 over 1s, then waits 0.1s, about 2.1s in
-        // all. SetLink stops the tweens with the object, but the 0.1s timer is still scheduled.
+        // all. SetLink stops the tweens with the object, and the 0.1s timer starts no new cycle
+        // once it is gone.
         RT.DOScale(new Vector2(1.1f, 1.1f), 1f).SetLink(this.gameObject).OnComplete(delegate ()
         {
             RT.DOScale(new Vector2(0.9f, 0.9f), 1f).SetLink(this.gameObject).OnComplete(delegate ()
             {
                 Timer.Wait(0.1f, new TimerHandle(() =>
                 {
-                    doScale();
+                    if (this != null)
+                    {
+                        doScale();
+                    }
                 }));
             });
         });
@@ -402,10 +406,9 @@ public class ZiDan_DuDan : MonoBehaviour
             _targets.Remove(other);
         }
 
-        // The speed restore runs for any exiting collider with Health, even one without targetTag
-        // that never got the slow.
+        // Only a collider with targetTag got the slow on entry, so only it gets the speed back.
         Health healthChange = other.GetComponent<Health>();
-        if (healthChange != null)
+        if (healthChange != null && other.CompareTag(targetTag))
         {
             healthChange.change_Spe(0.7f);
         }
@@ -415,6 +418,11 @@ public class ZiDan_DuDan : MonoBehaviour
 
     void DamageLoop()
     {
+        // 对象销毁后停止循环
+        if (this == null)
+        {
+            return;
+        }
 
         // Deals damage every 0.25s to each enemy still inside. Destroyed colliders are skipped
         // through the null check.
@@ -496,6 +504,7 @@ public class ZiDan_ShiZi : MonoBehaviour
     public string targetTag = "Enemy";
 
     private HashSet<Collider2D> _targets = new HashSet<Collider2D>();
+    private bool if_DamageLoop;
 
     private void Start()
     {
@@ -513,9 +522,9 @@ public class ZiDan_ShiZi : MonoBehaviour
         if (other.CompareTag(targetTag))
         {
             _targets.Add(other);
-            // The damage loop starts only when the set goes from empty to one target. The loop
-            // itself stops once the set is empty, so a later entry restarts it.
-            if (_targets.Count == 1)
+            // The damage loop starts only when none is running. The loop itself stops once the set
+            // is empty at a tick, so a later entry restarts it.
+            if (!if_DamageLoop)
             {
                 DamageLoop();
             }
@@ -538,7 +547,7 @@ public class ZiDan_ShiZi : MonoBehaviour
         }
 
         Health healthChange = other.GetComponent<Health>();
-        if (healthChange != null)
+        if (healthChange != null && other.CompareTag(targetTag))
         {
             healthChange.change_Spe(0.7f);
         }
@@ -548,7 +557,9 @@ public class ZiDan_ShiZi : MonoBehaviour
 
     void DamageLoop()
     {
-        if (_targets.Count > 0)
+        // The loop runs while the object exists and holds a target.
+        if_DamageLoop = this != null && _targets.Count > 0;
+        if (if_DamageLoop)
         {
             foreach (var target in _targets)
             {

@@ -110,6 +110,52 @@ public class HeroTests
 	}
 
 	[Fact]
+	public void Damage_zones_stop_once_destroyed_and_targeted_bullets_need_an_enemy()
+	{
+		var play = new Play();
+		play.ToFight();
+		C_Fight_LvUpData.U_Man[0] = -1;
+		Assert.Empty(Fight.tShow.All_E_GameObject);
+		int objects = Engine.AllObjects().Count();
+		Fight.tShow.MakeZiDan_3(0, Vector2.zero, false, 1);
+		Fight.tShow.MakeZiDan_9(0);
+		Assert.Equal(objects, Engine.AllObjects().Count());
+
+		C_Fight_Show show = Fight.tShow;
+		ZiDan_5 candle = show.pf_ZiDan_Animation[5].GetComponent<ZiDan_5>();
+		GameObject[] zones = { show.pf_ZiDan_Animation[4], show.pf_ZiDan_Animation_CiJi[4], candle.ZiDan_5_CiJi, candle.ZiDan_5_5,
+			show.pf_ZiDan_other[0], show.pf_ZiDan_Animation[9], show.pf_ZiDan_9_CiJi.gameObject, Scenes.Loose["pf_ZiDan_DuDan"] };
+		for (int i = 0; i < zones.Length; i++)
+		{
+			Vector2 at = new Vector2(0, -450 + 125 * i);
+			show.MakeEnemy(new E_2(), at, false, 0);
+			Health enemy = show.All_E_GameObject.Last().GetComponent<Health>();
+			enemy.currentHealth = 1000;
+			enemy.add_Stun(100);
+			// The flying sword starts behind its enemy, the spark circles its emitter 110 away, the others lie on it.
+			Transform layer = show.image_ZiDan_BG.transform;
+			if (i == 0) at.x = -100;
+			if (i == 3)
+			{
+				layer = new GameObject("emitter").transform;
+				layer.SetParent(show.image_ZiDan_BG.transform);
+				layer.localPosition = at - new Vector2(110, 0);
+				at = new Vector2(110, 0);
+			}
+			GameObject zone = Object.Instantiate(zones[i]);
+			zone.transform.SetParent(layer);
+			zone.transform.localScale = new Vector2(1, 1);
+			zone.transform.localPosition = at;
+			play.Run("wait 0.2");
+			Object.Destroy(zone);
+			play.Run("wait 0.1");
+			int hp = enemy.currentHealth;
+			play.Run("wait 1.2");
+			Assert.True(hp == enemy.currentHealth, zones[i].name);
+		}
+	}
+
+	[Fact]
 	public void Nothing_fires_after_the_fight_end()
 	{
 		var play = FightWithTargets();
