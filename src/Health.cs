@@ -56,6 +56,7 @@ public class Health : MonoBehaviour
     public GameObject pf_E_Normal_Dead_Animation;
 
     bool if_CanAttack;
+    bool if_Dead;
 
     public List<Collider2D> adjacentEnemy = new List<Collider2D>();
 
@@ -255,7 +256,7 @@ public class Health : MonoBehaviour
     {
         maxHealth += how;
 
-        if (tE_C.EnemyType == 2)
+        if (tE_C.EnemyType == 2 || tE_C.EnemyType == 1)
         {
             slider_Health.maxValue = maxHealth;
             slider_Health.value = maxHealth;
@@ -315,7 +316,7 @@ public class Health : MonoBehaviour
 
     void min_Stun()
     {
-        // The timer ticks every 0.1s and reschedules itself whether or not the enemy is alive.
+        // The timer ticks every 0.1s and reschedules itself until the enemy dies.
         Timer.Wait(0.1f, () =>
         {
             if(currentHealth > 0)
@@ -335,8 +336,8 @@ public class Health : MonoBehaviour
                         }
                     }
                 }
+                min_Stun();
             }
-            min_Stun();
         });
     }
 
@@ -364,6 +365,8 @@ public class Health : MonoBehaviour
                 }
 
                 if_beiTui = true;
+                // Pushed off its stop point, the enemy attacks again only once it walks back there.
+                if_CanAttack = false;
 
                 float tTarget = transform.localPosition.x + tTui_JvLi;
                 // The target x is capped at 828 so a push cannot carry the enemy past that point.
@@ -666,7 +669,7 @@ public class Health : MonoBehaviour
     public void Loop_PoisonDam()
     {
         // Each second poison deals damage equal to its stack count, using id 98 and type 4, which
-        // colours the number cyan. The loop keeps rescheduling after death.
+        // colours the number cyan. The loop stops at death.
         Timer.Wait(1f, () => 
         {
             if(currentHealth > 0)
@@ -675,9 +678,9 @@ public class Health : MonoBehaviour
                 {
                     TakeDamage(tE_C.Poison, 98, 4);
                 }
-            }
 
-            Loop_PoisonDam();
+                Loop_PoisonDam();
+            }
         });
     }
 
@@ -770,6 +773,13 @@ public class Health : MonoBehaviour
 
     void Die(int whichZiDan)
     {
+        // A killing hit can proc a stun whose own damage also finds the health at or below 0, so
+        // the death runs only once.
+        if(if_Dead)
+        {
+            return;
+        }
+        if_Dead = true;
         int tGiveExp = tE_C.giveExp;
         // Stage 1 doubles experience half the time, and stage 2 always doubles it.
         if(tFight.tData.tMap_JieDuan == 1)

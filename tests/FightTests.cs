@@ -62,11 +62,22 @@ public class FightTests
 		Health e = Spawn(new E_2(), -400, 0);
 		play.Run("wait 8");
 		Assert.True(Fight.tData.Hp_U <= 1000 - e.tE_C.Atk);
+		// Pushed back off the line, it attacks again only once it has walked back there.
+		e.Do_beiTui(200, 0.2f);
+		float hp = Fight.tData.Hp_U;
+		play.Run("wait 3.5");
+		Assert.Equal(hp, Fight.tData.Hp_U);
 		float exp = C_Fight_LvUpData.Exp;
 		e.TakeDamage(5000, 3, 0);
 		Assert.Equal(exp + e.tE_C.giveExp, C_Fight_LvUpData.Exp);
 		Assert.Equal(1, Fight.KillNum);
 		Assert.DoesNotContain(e.gameObject, Fight.tShow.All_E_GameObject);
+
+		// A killing hit whose stun relic procs, with the stun damage of module 8, kills once.
+		Fight.tData.U_YiWu[0] = new YiWu_31();
+		C_Fight_LvUpData.MoZu_U_Have.Add(new MoZu_8 { isIn = new[] { true, true, true } });
+		for (int i = 0; i < 60; i++) Spawn(new E_2(), 600, 0).TakeDamage(1000, 1, 0);
+		Assert.Equal(61, Fight.KillNum);
 	}
 
 	[Fact]
