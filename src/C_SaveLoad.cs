@@ -45,7 +45,7 @@ public class C_SaveLoad
         string path = Application.persistentDataPath + "/JsonData.txt";
         // 数据转换为 Json 字符串
         string json = JsonUtility.ToJson(Singleton<C_SaveData>.Instance);
-        // A failed write is swallowed, so the game goes on with nothing saved.
+        // A failed write is logged, and the game goes on with nothing saved.
         try
         {
             // 保存数据
@@ -54,6 +54,7 @@ public class C_SaveLoad
         }
         catch (System.Exception ex)
         {
+            Debug.LogError("save failed to" + path + ": " + ex.Message);
         }
     }
 

@@ -41,9 +41,11 @@ public class ESkill_ChangeBeDamUp : BaseESkill
 				break;
 		}
 
-		string tString2 = "+";
+		// English says increased or decreased, so the number is shown without its sign.
+		string tString2 = "increased";
 		if (how < 0) {
-			tString2 = "";
+			tString2 = "decreased";
+			how = -how;
 		}
 
 		// Any type outside 0..5 leaves Info_EN unset.

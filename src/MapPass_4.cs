@@ -40,8 +40,7 @@ public class MapPass_4
         tMakeEnemy.MakeEnemy(380f, new E_5(), 110, 0.4f);
         tMakeEnemy.MakeEnemy(410f, new E_18(), 100, 0.25f);
         tMakeEnemy.MakeEnemy(420f, new E_5(), 120, 0.25f);
-        // This line repeats the one above it, so two identical E_5 waves both start at 420.
-        tMakeEnemy.MakeEnemy(420f, new E_5(), 120, 0.25f);
+        tMakeEnemy.MakeEnemy(420f, new E_17(), 120, 0.25f);
         // The arguments match the final wave (420, 120, 0.25f).
         tMakeEnemy.tFight.set_time_StopMakeEnemy(420f, 120, 0.25f);
     }

@@ -72,9 +72,8 @@ public class ObjectPool : MonoBehaviour
         }
         else
         {
-            // Unmatched objects are not pooled. Destroy is given the Image component, not its
-            // GameObject.
-            Destroy(obj);
+            // Unmatched objects are not pooled, and their GameObject is destroyed.
+            Destroy(obj.gameObject);
         }
     }
 }

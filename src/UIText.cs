@@ -59,6 +59,8 @@ public class UIText : Text
 		if (vertCount <= 0)
 		{
 			toFill.Clear();
+			m_DisableFontTextureRebuiltCallback = false;
+			VisibleLines = cachedTextGenerator.lineCount;
 			return;
 		}
 

@@ -26,7 +26,7 @@ public class YiWu_27_Action
         }
         // Throws when no slot is filled, because Range(0, 0) returns 0 and LM is then empty.
         int choice = LM[Random.Range(0, LM.Count)];
-        // 0.0003 is added to the hero's damage per kill.
-        tFight.tFightLearn.change_DamUp(C_Fight_LvUpData.U_Man[choice], 0.0003);
+        // 0.001 (+0.1%) is added to the hero's damage per kill.
+        tFight.tFightLearn.change_DamUp(C_Fight_LvUpData.U_Man[choice], 0.001);
     }
 }

@@ -108,23 +108,25 @@ using UnityEngine;
             // call from InitializeLaser, unless the object already carries one.
             if (collider != null)
             {
-                // collider.transform is this object's own transform, so the lines below move and
-                // turn the whole laser, including any child start and end points.
+                // The box is placed through its offset: moving or turning the laser's own transform
+                // would carry the child start and end points and the line with it. A BoxCollider2D
+                // has no turn of its own, so the box lies along x; the timed box cast in
+                // DealDamageToEnemies takes the beam's angle.
                 Vector3 center = (startPos + endPos) / 2f;
                 float distance = Vector3.Distance(startPos, endPos);
                 
                 // 调整碰撞体位置和大小
-                collider.transform.localPosition = center;
+                collider.offset = center;
                 collider.size = new Vector2(distance, laserWidth);
-                
-                // 调整碰撞体旋转以匹配激光方向
-                Vector3 direction = endPos - startPos;
-                // Atan2 gives the angle from the +x axis; e.g. direction (0,1) gives 90 degrees.
-                float angle = Mathf.Atan2(direction.y, direction.x) * Mathf.Rad2Deg;
-                collider.transform.localRotation = Quaternion.AngleAxis(angle, Vector3.forward);
             }
         }
         
+        void OnDestroy()
+        {
+            // The material made in InitializeLaser belongs to this laser alone.
+            Destroy(laserLine.material);
+        }
+
         /// <summary>
         /// 激光启动效果
         /// </summary>
@@ -217,8 +219,9 @@ using UnityEngine;
         private void DealDamageToEnemies()
         {
             // 使用射线检测找到激光路径上的敌人
-            Vector2 laserStart = startPoint.localPosition;
-            Vector2 laserEnd = endPoint.localPosition;
+            // The box cast works in world space.
+            Vector2 laserStart = startPoint.position;
+            Vector2 laserEnd = endPoint.position;
             // If start and end coincide, direction is zero and distance is 0.
             Vector2 direction = (laserEnd - laserStart).normalized;
             float distance = Vector2.Distance(laserStart, laserEnd);

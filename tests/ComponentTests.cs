@@ -14,7 +14,7 @@ public class ComponentTests
 	{
 		var play = new Play();
 		var steam = Play.Find<SteamAchievementManager>();
-		steam.change_Achievement_Stat(6, 99999);
+		steam.change_Achievement_Stat(6, 499999);
 		Assert.Equal(0, Play.Save.Achievement_Achieved[6]);
 		steam.change_Achievement_Stat(6, 1);
 		Assert.Equal(1, Play.Save.Achievement_Achieved[6]);
@@ -70,6 +70,23 @@ public class ComponentTests
 		Assert.True(enemy.currentHealth < 1000);
 		play.Run("wait 3.5");
 		Assert.DoesNotContain(Engine.AllObjects(), g => g.GetComponent<ZiDan_Laser>() != null);
+
+		// Away from the world origin, a beam from 0 to 400 hits what lies on it and nothing past it.
+		manager.localPosition = new Vector3(300, 0, 0);
+		Health on = Enemy(300), past = Enemy(550);
+		Health Enemy(float x)
+		{
+			Fight.tShow.MakeEnemy(new E_2(), new Vector2(x, 0), false, 0);
+			Health e = Fight.tShow.All_E_GameObject.Last().GetComponent<Health>();
+			e.currentHealth = 1000;
+			e.add_Stun(100);
+			e.transform.SetParent(manager, false);
+			return e;
+		}
+		Play.Find<LaserManager>().CreateLaserAt(Vector3.zero, new Vector3(400, 0, 0));
+		play.Run("wait 0.5");
+		Assert.True(on.currentHealth < 1000);
+		Assert.Equal(1000, past.currentHealth);
 	}
 
 	[Fact]
@@ -110,6 +127,18 @@ public class ComponentTests
 		Health crossed = Enemy(-100, 0, true);
 		play.Run("make pf_ZiDan_ShiZi -100 -300", "wait 3");
 		Assert.True(crossed.currentHealth <= 950);
+		// An enemy that enters just after the cross emptied is hit by one loop, 5 each 0.1 s.
+		Fight.tData.Crt = 0;
+		Health first = Enemy(600, 0, true), next = Enemy(600, 200, true);
+		Transform cross = Play.Find<ZiDan_ShiZi>().transform;
+		play.Run("wait 0.1");
+		first.transform.localPosition = cross.localPosition;
+		play.Run("wait 0.2");
+		first.transform.localPosition = new Vector3(600, 0, 0);
+		play.Run("wait 0.04");
+		next.transform.localPosition = cross.localPosition;
+		play.Run("wait 0.5");
+		Assert.InRange(1000 - next.currentHealth, 15, 30);
 		Health hit = Enemy(-100, 400, true);
 		play.Run("make pf_ZiDan_LuoXuanDan -100 400", "wait 0.2");
 		Assert.Equal(990, hit.currentHealth);
