@@ -39,20 +39,15 @@ public class ZiDan_other_3 : MonoBehaviour
         if (other.CompareTag("Enemy"))
         {
             _targets.Remove(other); // 从目标列表移除
-        }
-        
-        Health Health = other.GetComponent<Health>();
-            
-            
-            
-        if (Health!=null && other.CompareTag("Enemy"))
-        {
-            // Exactly undoes the entry changes, which only an Enemy-tagged collider got. Both must
-            // stay symmetric, or repeated entries and exits will accumulate.
-            Health.change_Spe(-minSpe);
-            Health.change_BeDamUp(0,-0.25f);
-                
-            
+
+            Health Health = other.GetComponent<Health>();
+            if (Health!=null)
+            {
+                // Exactly undoes the entry changes, which only an Enemy-tagged collider got. Both
+                // must stay symmetric, or repeated entries and exits will accumulate.
+                Health.change_Spe(-minSpe);
+                Health.change_BeDamUp(0,-0.25f);
+            }
         }
     }
 }

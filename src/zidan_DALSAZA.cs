@@ -404,13 +404,13 @@ public class ZiDan_DuDan : MonoBehaviour
         if (other.CompareTag(targetTag))
         {
             _targets.Remove(other);
-        }
 
-        // Only a collider with targetTag got the slow on entry, so only it gets the speed back.
-        Health healthChange = other.GetComponent<Health>();
-        if (healthChange != null && other.CompareTag(targetTag))
-        {
-            healthChange.change_Spe(0.7f);
+            // Only a collider with targetTag got the slow on entry, so only it gets the speed back.
+            Health healthChange = other.GetComponent<Health>();
+            if (healthChange != null)
+            {
+                healthChange.change_Spe(0.7f);
+            }
         }
     }
 
@@ -544,12 +544,12 @@ public class ZiDan_ShiZi : MonoBehaviour
         if (other.CompareTag(targetTag))
         {
             _targets.Remove(other);
-        }
 
-        Health healthChange = other.GetComponent<Health>();
-        if (healthChange != null && other.CompareTag(targetTag))
-        {
-            healthChange.change_Spe(0.7f);
+            Health healthChange = other.GetComponent<Health>();
+            if (healthChange != null)
+            {
+                healthChange.change_Spe(0.7f);
+            }
         }
     }
 
