@@ -50,7 +50,6 @@ public partial class C_Fight_Learn : MonoBehaviour
     }
 
 
-    //ok
     public void FirstSet_Learn()
     {
         All_Learns_AddLearn(new Learn_0_0());
@@ -88,14 +87,12 @@ public partial class C_Fight_Learn : MonoBehaviour
         }
 
     }
-    //ok
     public void All_Learns_AddLearn(BaseLearn tLearn)
     {
         // No duplicate check. Copies are allowed, and each copy raises that learn's chance of
         // being drawn.
         All_Learns.Add(tLearn);
     }
-    //ok
     public void All_Learns_AddLearn_Check_ifHaveSame(BaseLearn tLearn)
     {
         // Sameness is judged by ZiDan and whichLearn, not by Id or reference (see
@@ -105,7 +102,6 @@ public partial class C_Fight_Learn : MonoBehaviour
             All_Learns.Add(tLearn);
         }
     }
-    //ok
     void All_Learns_RemoveLearn(BaseLearn tLearn)
     {
         // List.Remove drops only the first entry equal to tLearn. Other copies stay in the pool,
@@ -113,7 +109,6 @@ public partial class C_Fight_Learn : MonoBehaviour
         // instead.
         All_Learns.Remove(tLearn);
     }
-    //ok
     public void All_Learns_RemoveLearn_ById(string tID)
     {
         // Removes every entry with this Id, not just the first.
@@ -128,7 +123,6 @@ public partial class C_Fight_Learn : MonoBehaviour
             }
         }
     }
-    //ok
     public void manIsFull_andRemoveOtherMan()
     {
         // whichLearn -1 marks learns that bring a new hero onto the field (see the else branch in
@@ -208,7 +202,6 @@ public partial class C_Fight_Learn : MonoBehaviour
 
 public partial class C_Fight_Learn //选择学习
 {
-    //ok
     public void show_Learn()
     {
         if (!isShowingLearn)
@@ -254,7 +247,6 @@ public partial class C_Fight_Learn //选择学习
             howWait_Learn++;
         }
     }
-    //ok
     void set_beChoose_Learn()
     {
         int safe = 0;
@@ -274,7 +266,6 @@ public partial class C_Fight_Learn //选择学习
         } while ((beChoose_Learn[2].Id == beChoose_Learn[0].Id || beChoose_Learn[2].Id == beChoose_Learn[1].Id) && safe < 50);
     }
 
-    //ok
     //刷新学习次数减少
     public void click_Refresh_Learn()
     {
@@ -289,13 +280,11 @@ public partial class C_Fight_Learn //选择学习
             show_Learn();
         }
     }
-    //ok
     void show_Refresh_Learn_Time()
     {
         TMP_Refresh_Learn_Time.text = tFight.tData.RefreshLearnTime + "";
     }
 
-    //ok
     //换一个学习
     public void click_Ban_Learn(int which)
     {
@@ -328,7 +317,6 @@ public partial class C_Fight_Learn //选择学习
             Image_Ban_News[0].gameObject.SetActive(true);
         }
     }
-    //ok
     void set_beChoose_Learn(int which)
     {
         int safe = 0;
@@ -356,13 +344,11 @@ public partial class C_Fight_Learn //选择学习
             safe++;
         } while ((beChoose_Learn[which].Id == beChoose_Learn[notI].Id || beChoose_Learn[which].Id == beChoose_Learn[notJ].Id) && safe < 50);
     }
-    //ok
     void show_Ban_Learn_Time()
     {
         TMP_Ban_Learn_Time.text = tFight.tData.Ban_Time + "";
     }
 
-    //ok
     //隐藏学习界面
     public void click_Learn_Hide()
     {
@@ -371,7 +357,6 @@ public partial class C_Fight_Learn //选择学习
         Image_Learn_BG.gameObject.SetActive(false);
         btns_Hide_Learn[1].gameObject.SetActive(true);
     }
-    //ok
     //恢复学习界面的正常显示
     public void click_Learn_unHide()
     {
@@ -379,7 +364,6 @@ public partial class C_Fight_Learn //选择学习
         btns_Hide_Learn[1].gameObject.SetActive(false);
     }
 
-    //ok
     //点击v，选择一个学习
     public void click_Choose_OneLearn(int which)
     {
@@ -485,13 +469,11 @@ public partial class C_Fight_Learn //选择学习
 
 public partial class C_Fight_Learn //关闭学习动画
 {
-    //ok
     //暂停
     void Pause()
     {
         tFight.tShow.Pause();
     }
-    //ok
     //恢复：遗物面板开着时保持暂停
     void Resume()
     {
@@ -507,11 +489,10 @@ public partial class C_Fight_Learn //关闭学习动画
         Resume();
         for (int i = 0; i < 3; i++)
         {
-            int tI = i;
             if (i != tSelect)
             {
                 // Unselected cards slide down to -855 over 0.5 s.
-                Image_OneLearn[tI].transform.DOLocalMoveY(-855, 0.5f);
+                Image_OneLearn[i].transform.DOLocalMoveY(-855, 0.5f);
             }
             else
             {
@@ -519,7 +500,6 @@ public partial class C_Fight_Learn //关闭学习动画
             }
         }
     }
-    //ok
     void OneLearn_Animation(int which)
     {
         // The selected card rises to -50 over 0.3 s, then drops to -855 over 0.6 s. The panel
@@ -535,7 +515,6 @@ public partial class C_Fight_Learn //关闭学习动画
             });
     }
 
-    //ok
     void close_Learn()
     {
         // The panel is hidden and the guard cleared together, so the next show_Learn can open it
