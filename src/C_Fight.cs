@@ -376,7 +376,7 @@ public class C_Fight : MonoBehaviour
     {
         if (!C_Fight_LvUpData.ifFightEnd)
         {
-            tShow.MakeZiDan_5((Vector2)position);
+            tShow.MakeZiDan_5(position);
         }
     }
 

@@ -461,10 +461,10 @@ public class C_Fight_Show : MonoBehaviour
         tEfire.transform.localScale = new Vector2(1, 1);
         tEfire.transform.localPosition = tWhere;
 
-        Timer.Wait(0.15f, new TimerHandle(() =>
+        Timer.Wait(0.15f, () =>
         {
             MakeEnemy(tE, tWhere, false, 0);
-        }));
+        });
         Destroy(tEfire.gameObject, 1.1f);
     }
 
@@ -633,10 +633,10 @@ public class C_Fight_Show : MonoBehaviour
         for (int i = 0; i < how; i++)
         {
             // Shots are staggered 0.3 s apart: with how = 3, they fire at 0, 0.3 and 0.6 s.
-            Timer.Wait(i * 0.3f, new TimerHandle(() =>
+            Timer.Wait(i * 0.3f, () =>
             {
                 MakeZiDan_2_FenLiuPao_Before_two(where);
-            }));
+            });
         }
     }
     private void MakeZiDan_2_FenLiuPao_Before_two(int where)
@@ -658,19 +658,18 @@ public class C_Fight_Show : MonoBehaviour
             ZiDan_Before_Change.localScale = new Vector2(0.7f, 0.7f);
             ZiDan_Before_Change.localPosition = tBornPos;
 
-            Tween t = ZiDan_Before_Change.DOLocalMoveY(635, 1.3f)
+            ZiDan_Before_Change.DOLocalMoveY(635, 1.3f)
             .SetEase(Ease.InCirc)
             .OnComplete(() =>
             {
-                Timer.Wait(1.5f, new TimerHandle(() =>
+                Timer.Wait(1.5f, () =>
                 {
                     if (All_E_GameObject.Count > 0)
                     {
                         int index = Random.Range(0, All_E_GameObject.Count);
-                        Vector2 P_end;
                         // The target is picked at drop time, not launch time, and aims 20 px left
                         // of that enemy.
-                        P_end = new Vector2(All_E_GameObject[index].transform.localPosition.x - 20, All_E_GameObject[index].transform.localPosition.y);
+                        Vector2 P_end = new Vector2(All_E_GameObject[index].transform.localPosition.x - 20, All_E_GameObject[index].transform.localPosition.y);
                         //先x轴快速移动
                         ZiDan_Before_Change.DOLocalMoveX(
                         P_end.x,
@@ -697,7 +696,7 @@ public class C_Fight_Show : MonoBehaviour
                     {
                         Destroy(ZiDan_Before.gameObject);
                     }
-                }));
+                });
             });
         }
 
@@ -917,7 +916,7 @@ public class C_Fight_Show : MonoBehaviour
                 Destroy(ZiDan_Animation.gameObject);
             });
         });
-        Timer.Wait(3, new TimerHandle(() =>
+        Timer.Wait(3, () =>
         {
             // Fallback after 3 s: if the outbound tween is still running, it is killed without
             // firing its OnComplete, and the return flight starts from wherever it is. Kill(false)
@@ -931,7 +930,7 @@ public class C_Fight_Show : MonoBehaviour
                     Destroy(ZiDan_Animation.gameObject);
                 });
             }
-        }));
+        });
 
         if (C_Fight_LvUpData.LvUp_9[3] >= 1)
         {
@@ -942,13 +941,13 @@ public class C_Fight_Show : MonoBehaviour
             for (int i = 0; i < 13; i++)
             {
                 int index_i = i;
-                Timer.Wait((index_i + 1) * 0.35f, new TimerHandle(() =>
+                Timer.Wait((index_i + 1) * 0.35f, () =>
                 {
                     if (ZiDan_Animation.gameObject != null)
                     {
                         MakeZiDan_9_CiJi(ZiDan_Animation.transform.localPosition, angle_J + index_i * 30);
                     }
-                }));
+                });
             }
         }
     }
@@ -1028,15 +1027,14 @@ public class C_Fight_Show : MonoBehaviour
         }
         for (int i = 0; i < how; i++)
         {
-            int index_i = i;
             int toWho = hadWho[Random.Range(0, hadWho.Count)];
             hadWho.Remove(toWho);
             // Each pick is captured in its own local before the delayed callback, so every 0.3 s
             // shot keeps its own target.
-            Timer.Wait(index_i * 0.3f, new TimerHandle(() =>
+            Timer.Wait(i * 0.3f, () =>
            {
                MakeZiDan_11_Before_two(where, toWho);
-           }));
+           });
         }
     }
     private void MakeZiDan_11_Before_two(int where, int toWho)
@@ -1110,10 +1108,10 @@ public class C_Fight_Show : MonoBehaviour
                 {
                     tE.giveExp += C_Fight_LvUpData.LvUp_12[0];
                 }
-                Timer.Wait(howMove * 0.3f, new TimerHandle(() =>
+                Timer.Wait(howMove * 0.3f, () =>
                {
                    MakeEnemy(tE, U_Position[where], false, 2);
-               }));
+               });
                 howMove++;
             }
 
@@ -1123,10 +1121,10 @@ public class C_Fight_Show : MonoBehaviour
                 {
                     BaseEnemy tE = new E_24();
                     tE.tSpe *= SpeChange;
-                    Timer.Wait(howMove * 0.3f, new TimerHandle(() =>
+                    Timer.Wait(howMove * 0.3f, () =>
                    {
                        MakeEnemy(tE, U_Position[where], false, 2);
-                   }));
+                   });
                     howMove++;
                 }
             }
@@ -1136,10 +1134,10 @@ public class C_Fight_Show : MonoBehaviour
                 {
                     BaseEnemy tE = new E_25();
                     tE.tSpe *= SpeChange;
-                    Timer.Wait(howMove * 0.3f, new TimerHandle(() =>
+                    Timer.Wait(howMove * 0.3f, () =>
                    {
                        MakeEnemy(tE, U_Position[where], false, 2);
-                   }));
+                   });
                     howMove++;
                 }
             }
@@ -1149,10 +1147,10 @@ public class C_Fight_Show : MonoBehaviour
                 {
                     BaseEnemy tE = new E_26();
                     tE.tSpe *= SpeChange;
-                    Timer.Wait(howMove * 0.3f, new TimerHandle(() =>
+                    Timer.Wait(howMove * 0.3f, () =>
                    {
                        MakeEnemy(tE, U_Position[where], false, 2);
-                   }));
+                   });
                     howMove++;
                 }
             }
@@ -1184,7 +1182,7 @@ public class C_Fight_Show : MonoBehaviour
             // The 0.6 s stun holds the enemy still through the 0.5 s windup before the knockback.
             tHealth.add_Stun(0.6f);
 
-            Timer.Wait(0.5f, new TimerHandle(() =>
+            Timer.Wait(0.5f, () =>
             {
                 if (tE.gameObject != null)
                 {
@@ -1218,7 +1216,7 @@ public class C_Fight_Show : MonoBehaviour
                     tZiDan_Animation_after.transform.localPosition = tE.transform.localPosition;
                     Destroy(tZiDan_Animation_after.gameObject, 0.51f);
                 }
-            }));
+            });
             // Achievement stats 51–53 count each cast, even if the delayed knockback finds the
             // enemy gone.
             for (int i = 51; i < 54; i++)
@@ -1262,7 +1260,7 @@ public class C_Fight_Show : MonoBehaviour
     public GameObject FindNearestEnemy()
     {
         //找到最近的敌人
-        GameObject tTargetPosition = null;
+        GameObject tTarget = null;
         // "Nearest" means the smallest local x, so the enemy closest to the heroes on the left.
         // Starting at 1500 means any enemy on screen qualifies. The result is null when the list
         // is empty.
@@ -1274,16 +1272,16 @@ public class C_Fight_Show : MonoBehaviour
                 if (i.transform.localPosition.x < minDistanceX)
                 {
                     minDistanceX = i.transform.localPosition.x;
-                    tTargetPosition = i;
+                    tTarget = i;
                 }
             }
         }
-        return tTargetPosition;
+        return tTarget;
     }
     public GameObject FindNearestEnemy_withoutBOSS()
     {
         //找到最近的敌人
-        GameObject tTargetPosition = null;
+        GameObject tTarget = null;
         float minDistanceX = 1500;
         foreach (var i in All_E_GameObject)
         {
@@ -1294,16 +1292,16 @@ public class C_Fight_Show : MonoBehaviour
                 if (i.transform.localPosition.x < minDistanceX)
                 {
                     minDistanceX = i.transform.localPosition.x;
-                    tTargetPosition = i;
+                    tTarget = i;
                 }
             }
         }
-        return tTargetPosition;
+        return tTarget;
     }
     public GameObject FindNearestEnemy_withoutPoison()
     {
         //找到最近的敌人
-        GameObject tTargetPosition = null;
+        GameObject tTarget = null;
         float minDistanceX = 1500;
         foreach (var i in All_E_GameObject)
         {
@@ -1314,11 +1312,11 @@ public class C_Fight_Show : MonoBehaviour
                 if (i.transform.localPosition.x < minDistanceX)
                 {
                     minDistanceX = i.transform.localPosition.x;
-                    tTargetPosition = i;
+                    tTarget = i;
                 }
             }
         }
-        return tTargetPosition;
+        return tTarget;
     }
 
     public void MakeZiDan_MoZuMan_0(int tLv) //for 初代魔U重创
@@ -1359,14 +1357,14 @@ public class C_Fight_Show : MonoBehaviour
                         tHealth.add_Stun(3);
                         for (int j = 0; j < 5; j++)
                         {
-                            Timer.Wait(j * 0.5f, new TimerHandle(() =>
+                            Timer.Wait(j * 0.5f, () =>
                           {
                               if (tHealth != null)
                               {
                                   int Dam = Random.Range(1, 11);
                                   tHealth.TakeDamage(Dam, 99, 1);
                               }
-                          }));
+                          });
                         }
                     }
                 }
@@ -1388,11 +1386,11 @@ public class C_Fight_Show : MonoBehaviour
         ZiDan_Animation.transform.SetAsLastSibling();
         RectTransform ZiDan_Animation_Change = ZiDan_Animation.GetComponent<RectTransform>();
         ZiDan_Animation_Change.localScale = new Vector2(1, 1);
-        int index_index = Random.Range(-380, 367);
-        ZiDan_Animation_Change.localPosition = new Vector2(-1070, index_index + 150);
+        int tY = Random.Range(-380, 367);
+        ZiDan_Animation_Change.localPosition = new Vector2(-1070, tY + 150);
         ZiDan_Animation.GetComponent<ZiDan_13>().tShow = this;
-        ZiDan_Animation.GetComponent<ZiDan_13>().JumpEndPos = new Vector2(-505, index_index);
-        ZiDan_Animation.GetComponent<ZiDan_13>().EndPos = new Vector2(1100, index_index);
+        ZiDan_Animation.GetComponent<ZiDan_13>().JumpEndPos = new Vector2(-505, tY);
+        ZiDan_Animation.GetComponent<ZiDan_13>().EndPos = new Vector2(1100, tY);
     }
 
     public void MakeZiDan_YiWu_32()
@@ -1441,7 +1439,7 @@ public class C_Fight_Show : MonoBehaviour
         // up instead of stacking. Three calls in one frame wait 0, 0.25 and 0.5 s. The counter
         // only drops when a delayed callback runs, so the next caller's delay is measured against
         // pop-ups that have not appeared yet.
-        Timer.Wait(0.25f * (howNews_inHp - 1), new TimerHandle(() =>
+        Timer.Wait(0.25f * (howNews_inHp - 1), () =>
         {
             Text costHp = Instantiate<Text>(pf_text_costUHp);
             costHp.transform.SetParent(image_Damage_BG.transform);
@@ -1451,24 +1449,24 @@ public class C_Fight_Show : MonoBehaviour
             costHp.transform.localPosition = Pos;
             costHp.transform.DOLocalMoveY(Pos.y + 60, 1).SetEase(Ease.OutQuad).OnComplete(() => { Destroy(costHp.gameObject); });
             howNews_inHp--;
-        }));
+        });
     }
     public void show_heal_UHp(int how)
     {
         howNews_inHp++;
         // This shares howNews_inHp with the damage pop-ups, so heal and damage numbers queue
         // together in one 0.25 s chain.
-        Timer.Wait(0.25f * (howNews_inHp - 1), new TimerHandle(() =>
+        Timer.Wait(0.25f * (howNews_inHp - 1), () =>
         {
-            Text costHp = Instantiate<Text>(pf_text_healUHp);
-            costHp.transform.SetParent(image_Damage_BG.transform);
-            costHp.transform.SetAsLastSibling();
-            costHp.text = "+" + how;
-            costHp.transform.localScale = new Vector2(1, 1);
-            costHp.transform.localPosition = Pos_cost_UHp;
-            costHp.transform.DOLocalMove(Pos_cost_UHp_End, 1).SetEase(Ease.OutQuad).OnComplete(() => { Destroy(costHp.gameObject); });
+            Text healHp = Instantiate<Text>(pf_text_healUHp);
+            healHp.transform.SetParent(image_Damage_BG.transform);
+            healHp.transform.SetAsLastSibling();
+            healHp.text = "+" + how;
+            healHp.transform.localScale = new Vector2(1, 1);
+            healHp.transform.localPosition = Pos_cost_UHp;
+            healHp.transform.DOLocalMove(Pos_cost_UHp_End, 1).SetEase(Ease.OutQuad).OnComplete(() => { Destroy(healHp.gameObject); });
             howNews_inHp--;
-        }));
+        });
     }
 
     public void show_News_InHero(string tNews, int inWho)
@@ -1477,7 +1475,7 @@ public class C_Fight_Show : MonoBehaviour
         // This is the same queueing scheme as the HP pop-ups, but with a separate counter per hero
         // slot, so each slot's messages are staggered on their own. inWho must be 0–4 to index
         // howNews_inWho and U_Position.
-        Timer.Wait(0.25f * (howNews_inWho[inWho] - 1), new TimerHandle(() =>
+        Timer.Wait(0.25f * (howNews_inWho[inWho] - 1), () =>
         {
             TextMeshProUGUI news = Instantiate<TextMeshProUGUI>(pf_TMP_News_InHero);
             news.transform.SetParent(image_Damage_BG.transform);
@@ -1487,7 +1485,7 @@ public class C_Fight_Show : MonoBehaviour
             news.transform.localPosition = U_Position[inWho];
             news.transform.DOLocalMove(new Vector2(U_Position[inWho].x, U_Position[inWho].y + 60), 1).SetEase(Ease.OutQuad).OnComplete(() => { Destroy(news.gameObject); });
             howNews_inWho[inWho]--;
-        }));
+        });
     }
 
     public void set_Exp()
@@ -1721,10 +1719,10 @@ public class C_Fight_Show : MonoBehaviour
         {
             FightEnd_MakeOneStar();
         }
-        Timer.Wait(0.07f, new TimerHandle(() =>
+        Timer.Wait(0.07f, () =>
         {
             FightEnd_MakeAllStar();
-        }));
+        });
     }
     private void FightEnd_MakeOneStar()
     {
@@ -1779,13 +1777,13 @@ public class C_Fight_Show : MonoBehaviour
         text_FinalBoss_title.gameObject.SetActive(true);
         text_FinalBoss_title.transform.DOLocalMoveY(310, 2).SetEase(Ease.OutCirc).OnComplete(() =>
             {
-                Timer.Wait(1, new TimerHandle(() =>
+                Timer.Wait(1, () =>
                 {
                     text_FinalBoss_title.transform.DOLocalMoveY(630, 1.2f).SetEase(Ease.Linear).OnComplete(() =>
                     {
                         text_FinalBoss_title.gameObject.SetActive(false);
                     });
-                }));
+                });
             });
     }
 
@@ -1976,7 +1974,7 @@ public class C_Fight_Show : MonoBehaviour
         for (int i = whereStart; i < tData.tToFight_Enemy.Length; i++)
         {
             int i_index = i;
-            Timer.Wait(i_index * 0.25f, new TimerHandle(() =>
+            Timer.Wait(i_index * 0.25f, () =>
              {
                  if (tData.tToFight_Enemy[i_index] != null)
                  {
@@ -1987,7 +1985,7 @@ public class C_Fight_Show : MonoBehaviour
                      images_ToFight_Enemy_icon[i_index].transform.DOLocalJump(E_icon_position_end[i_index], 35, 3, 2f);
                      images_ToFight_Enemy_icon[i_index].transform.DOScale(new Vector2(1, 1), 2);
                  }
-             }));
+             });
         }
 
     }
@@ -2095,7 +2093,7 @@ public class C_Fight_Show : MonoBehaviour
                 // all its copies. Text IDs are offset by 60.
                 if (!haveTheSameBefore_tLearns(tLearns, i, tLearns[i].Excel_ID))
                 {
-                    tInfo = tInfo + "·" + tFight.tLanguage.tWord_excel_Learn_Info((int)tLearns[i].Excel_ID - 60);
+                    tInfo = tInfo + "·" + tFight.tLanguage.tWord_excel_Learn_Info(tLearns[i].Excel_ID - 60);
                     //求出相同数量
                     int howSame = howTheSame_tLearns(tLearns, i, tLearns[i].Excel_ID);
                     if (howSame <= 1)

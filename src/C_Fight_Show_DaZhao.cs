@@ -30,18 +30,18 @@ public class C_Fight_Show_DaZhao : MonoBehaviour
     }
     public void ZiDan_0_DaZhao_two(int where)
     {
-        GameObject obj1 = Instantiate(tShow.pf_ZiDan_Animation[0]);
+        GameObject tZiDan = Instantiate(tShow.pf_ZiDan_Animation[0]);
 
-        obj1.transform.SetParent(tShow.image_ZiDan_BG.transform);
-        obj1.transform.SetAsLastSibling();
-        obj1.GetComponent<ZiDan_0>().tShow = tShow;
-        obj1.transform.localScale = new Vector2(1.2f, 1.2f);
+        tZiDan.transform.SetParent(tShow.image_ZiDan_BG.transform);
+        tZiDan.transform.SetAsLastSibling();
+        tZiDan.GetComponent<ZiDan_0>().tShow = tShow;
+        tZiDan.transform.localScale = new Vector2(1.2f, 1.2f);
         // Row height steps down 50 per row: row 0 at y=420, row 17 at y=-430.
         float k = 420 - 50 * where;
-        obj1.transform.localPosition = new Vector2(-1150, k);
+        tZiDan.transform.localPosition = new Vector2(-1150, k);
         // SetSpeedBased makes 800 a speed in units per second rather than a duration, so the
         // 2187-unit sweep takes about 2.7 seconds.
-        obj1.transform.DOLocalMove(new Vector2(1037, k), 800f).SetSpeedBased().SetLink(obj1).SetEase(DG.Tweening.Ease.Linear);
+        tZiDan.transform.DOLocalMove(new Vector2(1037, k), 800f).SetSpeedBased().SetLink(tZiDan).SetEase(Ease.Linear);
     }
     #endregion _0_DaZhao
 
@@ -121,23 +121,23 @@ public class C_Fight_Show_DaZhao : MonoBehaviour
     }
     public void ZiDan_9_LiHuoJianZhen_makeJian(Vector2 tP)
     {
-        GameObject obj1 = Instantiate(tShow.pf_ZiDan_9_LiHuo_Jian);
+        GameObject tZiDan = Instantiate(tShow.pf_ZiDan_9_LiHuo_Jian);
 
-        obj1.transform.SetParent(tShow.image_ZiDan_BG.transform);
-        obj1.transform.SetAsLastSibling();
-        obj1.transform.localScale = new Vector2(1, 1);
+        tZiDan.transform.SetParent(tShow.image_ZiDan_BG.transform);
+        tZiDan.transform.SetAsLastSibling();
+        tZiDan.transform.localScale = new Vector2(1, 1);
         // Each arrow starts 700 units above its corner and falls straight down onto it.
-        obj1.transform.localPosition = new Vector2(tP.x, tP.y + 700);
-        obj1.transform.DOLocalMove(tP, 0.4f).SetLink(obj1).SetEase(DG.Tweening.Ease.Linear);
+        tZiDan.transform.localPosition = new Vector2(tP.x, tP.y + 700);
+        tZiDan.transform.DOLocalMove(tP, 0.4f).SetLink(tZiDan).SetEase(Ease.Linear);
     }
     public void ZiDan_9_LiHuoJianZhen_makeHuo(Vector2 tP)
     {
-        GameObject obj1 = Instantiate(tShow.pf_ZiDan_9_LiHuo_Huo);
+        GameObject tZiDan = Instantiate(tShow.pf_ZiDan_9_LiHuo_Huo);
 
-        obj1.transform.SetParent(tShow.image_ZiDan_BG.transform);
-        obj1.transform.SetAsLastSibling();
-        obj1.transform.localScale = new Vector2(1, 1);
-        obj1.transform.localPosition = tP;
+        tZiDan.transform.SetParent(tShow.image_ZiDan_BG.transform);
+        tZiDan.transform.SetAsLastSibling();
+        tZiDan.transform.localScale = new Vector2(1, 1);
+        tZiDan.transform.localPosition = tP;
     }
     #endregion _9_LiHuoJianZhen
 

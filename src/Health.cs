@@ -699,7 +699,7 @@ public class Health : MonoBehaviour
     void show_StunIcon()
     {
         GameObject tB = Instantiate(pf_Stun);
-        StunIcon = tB.gameObject;
+        StunIcon = tB;
 
         tB.transform.SetParent(transform);
         tB.transform.SetAsLastSibling();
@@ -711,7 +711,7 @@ public class Health : MonoBehaviour
     void show_HuDunIcon()
     {
         GameObject tB = Instantiate(pf_HuDun);
-        HuDunIcon = tB.gameObject;
+        HuDunIcon = tB;
 
         tB.transform.SetParent(transform);
         tB.transform.SetAsLastSibling();
@@ -828,57 +828,57 @@ public class Health : MonoBehaviour
             tFight.change_Achievement_Stat(i, 1);
         }
 
-        int tFuFu = -1;
+        int tFirstStat = -1;
         if(whichZiDan == 0)
         {
-            tFuFu = 12;
+            tFirstStat = 12;
         }
         else if(whichZiDan == 1)
         {
-            tFuFu = 15;
+            tFirstStat = 15;
         }
         else if(whichZiDan == 2)
         {
-            tFuFu = 18;
+            tFirstStat = 18;
         }
         else if(whichZiDan == 3)
         {
-            tFuFu = 21;
+            tFirstStat = 21;
         }
         else if(whichZiDan == 4)
         {
-            tFuFu = 24;
+            tFirstStat = 24;
         }
         else if(whichZiDan == 5)
         {
-            tFuFu = 27;
+            tFirstStat = 27;
         }
         else if(whichZiDan == 6)
         {
-            tFuFu = 30;
+            tFirstStat = 30;
         }
         else if(whichZiDan == 7)
         {
-            tFuFu = 57;
+            tFirstStat = 57;
         }
         else if(whichZiDan == 9)
         {
-            tFuFu = 33;
+            tFirstStat = 33;
         }
         else if(whichZiDan == 10)
         {
-            tFuFu = 36;
+            tFirstStat = 36;
         }
         else if(whichZiDan == 14)
         {
-            tFuFu = 39;
+            tFirstStat = 39;
         }
 
         // Each mapped projectile id advances three consecutive stat ids starting at its base.
         // Unmapped ids advance none.
-        if(tFuFu > 0)
+        if(tFirstStat > 0)
         { 
-            for(int i = tFuFu; i < tFuFu + 3; i++)
+            for(int i = tFirstStat; i < tFirstStat + 3; i++)
             {
                 tFight.change_Achievement_Stat(i, 1);
             }
@@ -972,17 +972,12 @@ public class Health : MonoBehaviour
         tRT.localScale = new Vector2(1,1);
         tRT.localPosition = transform.localPosition;
 
-        float III_Spreed = 0.3f;
-        RotateMode RM = RotateMode.FastBeyond360;
-        Ease DY_Ease = Ease.Linear;
-
-        Tweener a_DOTweener;
-        a_DOTweener = tRT.DOLocalRotate(new Vector3(0, 0, 360), III_Spreed, RM).SetEase(DY_Ease).SetLink(a_Attack.gameObject).SetLoops(-1, LoopType.Restart);
+        tRT.DOLocalRotate(new Vector3(0, 0, 360), 0.3f, RotateMode.FastBeyond360).SetEase(Ease.Linear).SetLink(a_Attack.gameObject).SetLoops(-1, LoopType.Restart);
 
         // The landing x varies by ±20 around -688 and the arc peaks 50 to 130 units high.
         Vector2 P_end = new Vector2(-688 + Random.Range(-20, 21), transform.localPosition.y);
         float P_jumpHeight = Random.Range(50, 131);
-        Sequence a_DOTweener_1 = tRT.DOLocalJump(P_end, P_jumpHeight, 1, 1.3f).SetEase(Ease.Linear).OnComplete(() => 
+        tRT.DOLocalJump(P_end, P_jumpHeight, 1, 1.3f).SetEase(Ease.Linear).OnComplete(() => 
         {
             tFight.EnemyAttack(tAtk);
             
@@ -1011,12 +1006,10 @@ public class Health : MonoBehaviour
     {
         GameObject tC = Instantiate(ZiDan_BaoZha);
 
-        tC.transform.SetParent(tFight.tShow.image_ZiDan_BG.gameObject.transform);
+        tC.transform.SetParent(tFight.tShow.image_ZiDan_BG.transform);
         tC.transform.SetAsLastSibling();
 
-        ZiDan_0_BaoZha tC_1 = tC.GetComponent<ZiDan_0_BaoZha>();
-
-        tC_1.whichZiDanDam = whichZiDanDam;
+        tC.GetComponent<ZiDan_0_BaoZha>().whichZiDanDam = whichZiDanDam;
 
         tC.transform.localScale = new Vector2(1,1);
 
@@ -1031,13 +1024,11 @@ public class Health : MonoBehaviour
         {
             RectTransform RT = GetComponent<RectTransform>();
 
-            Tweener a_DOTweener;
-            a_DOTweener = RT.DOScale(new Vector2(1.07f, 0.93f), 1).SetLink(gameObject).OnComplete(() => 
+            RT.DOScale(new Vector2(1.07f, 0.93f), 1).SetLink(gameObject).OnComplete(() => 
             {
                 if(currentHealth > 0)
                 {
-                    Tweener a_DOTweener_1;
-                    a_DOTweener_1 = RT.DOScale(new Vector2(0.93f, 1.07f), 1).SetLink(gameObject).OnComplete(() =>
+                    RT.DOScale(new Vector2(0.93f, 1.07f), 1).SetLink(gameObject).OnComplete(() =>
                     {
                         Timer.Wait(0.1f, () => 
                         {
@@ -1053,8 +1044,7 @@ public class Health : MonoBehaviour
     {
         if (tE_C.if_showMove_Animation)
         {
-            Tweener a_DOTweener;
-            a_DOTweener = GetComponent<RectTransform>().DORotate(new Vector3(0, 0, 3), 0.8f).SetEase(Ease.InOutSine).SetLink(gameObject).OnComplete(() => 
+            GetComponent<RectTransform>().DORotate(new Vector3(0, 0, 3), 0.8f).SetEase(Ease.InOutSine).SetLink(gameObject).OnComplete(() => 
             {
                 Do_Animation_move_1_1();
             });
@@ -1065,8 +1055,7 @@ public class Health : MonoBehaviour
     {
         if (tE_C.if_showMove_Animation)
         {
-            Tweener a_DOTweener;
-            a_DOTweener = GetComponent<RectTransform>().DORotate(new Vector3(0, 0, -3), 0.8f).SetEase(Ease.InOutSine).SetLink(gameObject).OnComplete(() => 
+            GetComponent<RectTransform>().DORotate(new Vector3(0, 0, -3), 0.8f).SetEase(Ease.InOutSine).SetLink(gameObject).OnComplete(() => 
             {
                 Do_Animation_move_1_0();
             });

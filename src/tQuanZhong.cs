@@ -22,10 +22,9 @@ public class tQuanZhong
             theAllNumber = theAllNumber + theList[i];
         }
 
-        int theRandomOne = 0;
         // The upper bound is exclusive, so the roll is from 1 to the total. If all weights are 0,
         // nothing matches and -1 is returned.
-        theRandomOne = Random.Range(1, theAllNumber + 1);
+        int theRandomOne = Random.Range(1, theAllNumber + 1);
 
         int theSaveNumber = 0;
         for (int j = 0; j < theList.Count; j++)
