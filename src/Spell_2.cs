@@ -18,11 +18,11 @@ public class Spell_2_Action
     {
         // Converts screen pixels to centre-origin coordinates; a click at the screen centre gives
         // x = 0.
-        float xx = Input.mousePosition.x - Screen.width / 2f;
+        float tX = Input.mousePosition.x - Screen.width / 2f;
         // The 170 offset shifts the strike upward, so a centre click lands at y = 170.
-        float yy = 170 + Input.mousePosition.y - Screen.height / 2f;
-        Vector2 V = new Vector2(xx, yy);
-        tFight.tShow.MakeZiDan_other(1, V, 99);
+        float tY = 170 + Input.mousePosition.y - Screen.height / 2f;
+        Vector2 tPos = new Vector2(tX, tY);
+        tFight.tShow.MakeZiDan_other(1, tPos, 99);
     }
 
 }

@@ -20,10 +20,10 @@ public class Spell_3_Action
         // enemy.
         for (int i = 0; i < 5; i++)
         {
-            Timer.Wait(i * 0.1f, new TimerHandle(() =>
+            Timer.Wait(i * 0.1f, () =>
             {
                 tFight.tShow.MakeZiDan_other(1, tFight.tShow.randomEnemy_Pos(), 99);
-            }));
+            });
         }
     }
 }

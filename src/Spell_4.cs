@@ -18,8 +18,8 @@ public class Spell_4_Action
     public void Action(C_Fight tFight)
     {
         // Random.Range with ints excludes the maximum, so x spans -530..760 and y spans -360..410.
-        Vector2 V = new Vector2(UnityEngine.Random.Range(-530, 761), UnityEngine.Random.Range(-360, 411));
-        tFight.tShow.MakeZiDan_other(0, V, 99);
+        Vector2 tPos = new Vector2(UnityEngine.Random.Range(-530, 761), UnityEngine.Random.Range(-360, 411));
+        tFight.tShow.MakeZiDan_other(0, tPos, 99);
     }
 
 }

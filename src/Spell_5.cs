@@ -17,10 +17,10 @@ public class Spell_5_Action
     public void Action(C_Fight tFight)
     {
         // Only the cursor's horizontal position is used; the water is always placed at y = 0.
-        float xx = Input.mousePosition.x - Screen.width / 2f;
-        float yy = 0;
-        Vector2 V = new Vector2(xx, yy);
-        tFight.tShow.MakeZiDan_other(3, V, 99);
+        float tX = Input.mousePosition.x - Screen.width / 2f;
+        float tY = 0;
+        Vector2 tPos = new Vector2(tX, tY);
+        tFight.tShow.MakeZiDan_other(3, tPos, 99);
     }
 
 }

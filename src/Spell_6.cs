@@ -17,10 +17,10 @@ public class Spell_6_Action
     public void Action(C_Fight tFight)
     {
         // Uses the same centre-origin mapping and 170 upward offset as the lightning pillar spell.
-        float xx = Input.mousePosition.x - Screen.width / 2f;
-        float yy = 170 + Input.mousePosition.y - Screen.height / 2f;
-        Vector2 V = new Vector2(xx, yy);
-        tFight.tShow.MakeZiDan_other(5, V, 99);
+        float tX = Input.mousePosition.x - Screen.width / 2f;
+        float tY = 170 + Input.mousePosition.y - Screen.height / 2f;
+        Vector2 tPos = new Vector2(tX, tY);
+        tFight.tShow.MakeZiDan_other(5, tPos, 99);
     }
 
 }

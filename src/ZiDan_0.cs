@@ -67,26 +67,18 @@ public class ZiDan_0 : MonoBehaviour
                 if (C_Fight_LvUpData.LvUp_0[1] == 1)
                 {
                     // Two shards fanned 10 degrees to either side of the flight direction.
-                    float tangle = angle - 10f;
-                    tShow.MakeZiDan_Animation_CiJi(0, transform.localPosition, tangle, hitEnemies);
-                    float tangle1 = angle + 10f;
-                    tShow.MakeZiDan_Animation_CiJi(0, transform.localPosition, tangle1, hitEnemies);
+                    tShow.MakeZiDan_Animation_CiJi(0, transform.localPosition, angle - 10f, hitEnemies);
+                    tShow.MakeZiDan_Animation_CiJi(0, transform.localPosition, angle + 10f, hitEnemies);
                 }
 
                 if(C_Fight_LvUpData.LvUp_0[2] == 1)
                 {
                     // Four shards on the diagonals, two forward and two backward.
-                    float tangle = angle - 45f;
-                    float tangle2= angle + 45f;
+                    tShow.MakeZiDan_Animation_CiJi(0, transform.localPosition, angle - 45f, hitEnemies);
+                    tShow.MakeZiDan_Animation_CiJi(0, transform.localPosition, angle + 45f, hitEnemies);
 
-                    float tangle3 = angle - 135f;
-                    float tangle4 = angle + 135f;
-
-                    tShow.MakeZiDan_Animation_CiJi(0, transform.localPosition, tangle, hitEnemies);
-                    tShow.MakeZiDan_Animation_CiJi(0, transform.localPosition, tangle2, hitEnemies);
-
-                    tShow.MakeZiDan_Animation_CiJi(0, transform.localPosition, tangle3, hitEnemies);
-                    tShow.MakeZiDan_Animation_CiJi(0, transform.localPosition, tangle4, hitEnemies);
+                    tShow.MakeZiDan_Animation_CiJi(0, transform.localPosition, angle - 135f, hitEnemies);
+                    tShow.MakeZiDan_Animation_CiJi(0, transform.localPosition, angle + 135f, hitEnemies);
 
                 }
 

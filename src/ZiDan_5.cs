@@ -140,7 +140,7 @@ public class ZiDan_5 : MonoBehaviour
 
     void show_Hp()
     {
-        slider_HP.value = (float)this.LiveTime;
+        slider_HP.value = this.LiveTime;
     }
     void MakeZiDan_5_5(float currentAngle)
     {

@@ -43,7 +43,7 @@ public class ZiDan_6 : MonoBehaviour
         if (tShow.All_E_GameObject.Count > 0)
         {
             int EnemyId = Random.Range(0, tShow.All_E_GameObject.Count);
-            Vector2 dir = (Vector2)(tShow.All_E_GameObject[EnemyId].transform.localPosition - transform.localPosition).normalized; 
+            Vector2 dir = (tShow.All_E_GameObject[EnemyId].transform.localPosition - transform.localPosition).normalized; 
 
             // 2. 使用 DOTween 移动
             moveTween=transform.DOLocalMove(

@@ -114,7 +114,7 @@ public class ZiDan_8 : MonoBehaviour
                 }
                 if (C_Fight_LvUpData.LvUp_8[1] >= 1)
                 {
-                    int RoudPoison = C_Fight_LvUpData.LvUp_8[1];
+                    int tAdjacentPoison = C_Fight_LvUpData.LvUp_8[1];
                     for (int i = 0; i < mytarget.adjacentEnemy.Count; i++)
                     {
                         // Neighbours that died stay in the list and are skipped.
@@ -124,10 +124,10 @@ public class ZiDan_8 : MonoBehaviour
                         }
                         // Neighbours get a flat poison equal to the upgrade level, not scaled by
                         // attack.
-                        mytarget.adjacentEnemy[i].GetComponent<Health>().change_poison(RoudPoison);
+                        mytarget.adjacentEnemy[i].GetComponent<Health>().change_poison(tAdjacentPoison);
                         for (int k = 42; k < 45; k++)
                         {
-                            tShow.tFight.change_Achievement_Stat(k, RoudPoison);
+                            tShow.tFight.change_Achievement_Stat(k, tAdjacentPoison);
                         }
                     }
                 }

@@ -29,22 +29,22 @@ public class ZiDan_9 : MonoBehaviour
         {
             _targets.Add(other); // 添加到目标列表
             // 立即伤害一次
-            Health Health = other.GetComponent<Health>();
-            if (Health!=null)
+            Health enemyHealth = other.GetComponent<Health>();
+            if (enemyHealth!=null)
             {
                 // Truncated to int. E.g. BaseDamChange[9]=2, Atk_U=10, DamChange[9]=0.5:
                 // (8+2+3)*1.5 = 19.5, dealt as 19.
                 int MY_damagePerHit = (int)((damagePerHit+ C_Fight_LvUpData.BaseDamChange[9] + C_Fight_LvUpData.Atk_U*0.3) *
                                             (1+C_Fight_LvUpData.DamChange[9]));
-                Health.TakeDamage(MY_damagePerHit, 9, 1);
+                enemyHealth.TakeDamage(MY_damagePerHit, 9, 1);
                 // Knockback needs upgrade slot 2 and if_FeiChuQu; the stun below needs slot 8.
                 if (C_Fight_LvUpData.LvUp_9[2] >= 1&&if_FeiChuQu)
                 {
-                    Health.Do_beiTui(100,0.51f);
+                    enemyHealth.Do_beiTui(100,0.51f);
                 }
                 if (C_Fight_LvUpData.LvUp_9[8] >= 1)
                 {
-                    Health.add_Stun(0.7f);
+                    enemyHealth.add_Stun(0.7f);
                 }
             }
         }
@@ -74,22 +74,19 @@ public class ZiDan_9 : MonoBehaviour
             {
                 if (_targets[i] != null)
                 {
-                    Health Health = _targets[i].GetComponent<Health>();
-                    if (Health!=null)
+                    Health enemyHealth = _targets[i].GetComponent<Health>();
+                    if (enemyHealth!=null)
                     {
                         // Tick damage leaves out BaseDamChange[9]. With the numbers above,
                         // (8+3)*1.5 = 16.5, dealt as 16.
                         int MY_damagePerHit = (int)((damagePerHit  + C_Fight_LvUpData.Atk_U*0.3) *
                                                     (1+C_Fight_LvUpData.DamChange[9]));
-                        Health.TakeDamage(MY_damagePerHit, 9, 1);
+                        enemyHealth.TakeDamage(MY_damagePerHit, 9, 1);
                         // Upgrade slot 1 adds a second hit of the same amount, passed with 5 as
                         // the last argument.
                         if (C_Fight_LvUpData.LvUp_9[1]>=1)
                         {
-                            if (C_Fight_LvUpData.LvUp_9[1]>=1)
-                            {
-                                Health.TakeDamage(MY_damagePerHit, 9,5);
-                            }
+                            enemyHealth.TakeDamage(MY_damagePerHit, 9,5);
                         }
                     }
                 }

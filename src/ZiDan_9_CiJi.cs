@@ -26,14 +26,14 @@ public class ZiDan_9_CiJi: MonoBehaviour
         {
             _targets.Add(other); // 添加到目标列表
             // 立即伤害一次
-            Health Health = other.GetComponent<Health>();
-            if (Health!=null)
+            Health enemyHealth = other.GetComponent<Health>();
+            if (enemyHealth!=null)
             {
                 // Half of ZiDan_9's entry damage. With the same numbers, (0.5*(8+2+3))*1.5 = 9.75,
                 // dealt as 9.
                 int MY_damagePerHit = (int)((0.5* (damagePerHit+ C_Fight_LvUpData.BaseDamChange[9] + C_Fight_LvUpData.Atk_U*0.3)) *
                                             (1+C_Fight_LvUpData.DamChange[9]));
-                Health.TakeDamage(MY_damagePerHit, 9, 1);
+                enemyHealth.TakeDamage(MY_damagePerHit, 9, 1);
             }
         }
     }
@@ -61,14 +61,14 @@ public class ZiDan_9_CiJi: MonoBehaviour
             {
                 if (_targets[i] != null)
                 {
-                    Health Health = _targets[i].GetComponent<Health>();
-                    if (Health!=null)
+                    Health enemyHealth = _targets[i].GetComponent<Health>();
+                    if (enemyHealth!=null)
                     {
                         // Ticks are not halved and leave out BaseDamChange[9], so a tick (16 with
                         // those numbers) can exceed the entry hit.
                         int MY_damagePerHit = (int)((damagePerHit  + C_Fight_LvUpData.Atk_U*0.3) *
                                                     (1+C_Fight_LvUpData.DamChange[9]));
-                        Health.TakeDamage(MY_damagePerHit, 9, 1);
+                        enemyHealth.TakeDamage(MY_damagePerHit, 9, 1);
                     }
                 }
             }

@@ -46,8 +46,8 @@ public class ZiDan_9_LiHuo_Huo : MonoBehaviour
             {
                 if (_targets[i] != null)
                 {
-                    Health Health = _targets[i].GetComponent<Health>();
-                    if (Health!=null)
+                    Health enemyHealth = _targets[i].GetComponent<Health>();
+                    if (enemyHealth!=null)
                     {
                         int MY_damagePerHit_AllDam = (int)((damagePerHit+ C_Fight_LvUpData.BaseDamChange[9] + C_Fight_LvUpData.Atk_U*0.3) *
                                                     (1+C_Fight_LvUpData.DamChange[9]));
@@ -58,7 +58,7 @@ public class ZiDan_9_LiHuo_Huo : MonoBehaviour
                         // Each part is truncated before summing. E.g. 13 and 15 give (13+15)*0.2 =
                         // 5.6, dealt as 5.
                         int MY_damagePerHit = (int)((MY_damagePerHit_P + MY_damagePerHit_AllDam)*0.2);
-                        Health.TakeDamage(MY_damagePerHit, 9,5);
+                        enemyHealth.TakeDamage(MY_damagePerHit, 9,5);
                     }
                 }
             }

@@ -16,8 +16,8 @@ public class ZiDan_9_LiHuo_Jian : MonoBehaviour
     {
         if (other.CompareTag("Enemy"))
         {
-            Health Health = other.GetComponent<Health>();
-            if (Health!=null)
+            Health enemyHealth = other.GetComponent<Health>();
+            if (enemyHealth!=null)
             {
                 int MY_damagePerHit_AllDam = (int)((damagePerHit+ C_Fight_LvUpData.BaseDamChange[9] + C_Fight_LvUpData.Atk_U*0.3) *
                                                 (1+C_Fight_LvUpData.DamChange[9]));
@@ -26,7 +26,7 @@ public class ZiDan_9_LiHuo_Jian : MonoBehaviour
                                            (1+C_Fight_LvUpData.DamChange[5]));
                 // The full sum of the slot 9 and slot 5 formulas. E.g. 13 + 15 = 28 per hit, where
                 // the burning zone ticks 5 on the same values.
-                Health.TakeDamage(MY_damagePerHit_P+MY_damagePerHit_AllDam, 9, 1);
+                enemyHealth.TakeDamage(MY_damagePerHit_P+MY_damagePerHit_AllDam, 9, 1);
             }
         }
     }

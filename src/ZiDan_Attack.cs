@@ -61,10 +61,9 @@ public class ZiDan_Attack : MonoBehaviour
                     // to them already holds the enemy just hit.
                     hitEnemies.Add(other);
                     // 伤害加成计算
-                    double damageBaseForm = attackDamage * (1d + C_Fight_LvUpData.DamChange[0]);
                     // The cast truncates the damage. With DamChange[0] at 0.25, 30 * 1.25 = 37.5
                     // gives 37 damage.
-                    int attackDamageForm = (int)damageBaseForm;
+                    int attackDamageForm = (int)(attackDamage * (1d + C_Fight_LvUpData.DamChange[0]));
                     health.TakeDamage(attackDamageForm, 0, 0);
 
 
@@ -75,9 +74,9 @@ public class ZiDan_Attack : MonoBehaviour
                         // The two-way split fires at angle ±30. With angle 90 that is 60 and 120.
                         float fenliuJiaoDu = 30;
                         float QianJiaoDu = angle - fenliuJiaoDu;
-                        tShow.MakeZiDan_Animation_CiJi(0, (Vector2)transform.localPosition, QianJiaoDu, hitEnemies);
+                        tShow.MakeZiDan_Animation_CiJi(0, transform.localPosition, QianJiaoDu, hitEnemies);
                         float HouJiaoDu = angle + fenliuJiaoDu;
-                        tShow.MakeZiDan_Animation_CiJi(0, (Vector2)transform.localPosition, HouJiaoDu, hitEnemies);
+                        tShow.MakeZiDan_Animation_CiJi(0, transform.localPosition, HouJiaoDu, hitEnemies);
                     }
 
                     // 产生四条偏转方向的二级分裂子弹
@@ -91,10 +90,10 @@ public class ZiDan_Attack : MonoBehaviour
                         float HouJiaoDu = angle + fenliuJiaoDu;
                         float HouJiaoDu_Vice = angle + (2f* fenliuJiaoDu);
 
-                        tShow.MakeZiDan_Animation_CiJi(0, (Vector2)transform.localPosition, QianJiaoDu, hitEnemies);
-                        tShow.MakeZiDan_Animation_CiJi(0, (Vector2)transform.localPosition, HouJiaoDu, hitEnemies);
-                        tShow.MakeZiDan_Animation_CiJi(0, (Vector2)transform.localPosition, QianJiaoDu_Vice, hitEnemies);
-                        tShow.MakeZiDan_Animation_CiJi(0, (Vector2)transform.localPosition, HouJiaoDu_Vice, hitEnemies);
+                        tShow.MakeZiDan_Animation_CiJi(0, transform.localPosition, QianJiaoDu, hitEnemies);
+                        tShow.MakeZiDan_Animation_CiJi(0, transform.localPosition, HouJiaoDu, hitEnemies);
+                        tShow.MakeZiDan_Animation_CiJi(0, transform.localPosition, QianJiaoDu_Vice, hitEnemies);
+                        tShow.MakeZiDan_Animation_CiJi(0, transform.localPosition, HouJiaoDu_Vice, hitEnemies);
                     }
 
 

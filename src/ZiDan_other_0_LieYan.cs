@@ -47,14 +47,13 @@ public class ZiDan_other_0_LieYan : MonoBehaviour
             {
                 if (_targets[i] != null)
                 {
-                    Health Health = _targets[i].GetComponent<Health>();
+                    Health enemyHealth = _targets[i].GetComponent<Health>();
 
-                    if (Health!=null)
+                    if (enemyHealth!=null)
                     {
-                        int MY_damagePerHit = damagePerHit;
                         // whichZiDanDam is passed through as given, with 5 as the last argument
                         // like the other periodic effects.
-                        Health.TakeDamage(MY_damagePerHit, whichZiDanDam,5);
+                        enemyHealth.TakeDamage(damagePerHit, whichZiDanDam,5);
 
                     }
                 }

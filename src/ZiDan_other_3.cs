@@ -20,14 +20,14 @@ public class ZiDan_other_3 : MonoBehaviour
         if (other.CompareTag("Enemy"))
         {
             _targets.Add(other); // 添加到目标列表
-            Health Health = other.GetComponent<Health>();
+            Health enemyHealth = other.GetComponent<Health>();
             
             
             
-            if (Health!=null)
+            if (enemyHealth!=null)
             {
-                Health.change_Spe(minSpe);
-                Health.change_BeDamUp(0,0.25f);
+                enemyHealth.change_Spe(minSpe);
+                enemyHealth.change_BeDamUp(0,0.25f);
                 
                 
             }
@@ -40,13 +40,13 @@ public class ZiDan_other_3 : MonoBehaviour
         {
             _targets.Remove(other); // 从目标列表移除
 
-            Health Health = other.GetComponent<Health>();
-            if (Health!=null)
+            Health enemyHealth = other.GetComponent<Health>();
+            if (enemyHealth!=null)
             {
                 // Exactly undoes the entry changes, which only an Enemy-tagged collider got. Both
                 // must stay symmetric, or repeated entries and exits will accumulate.
-                Health.change_Spe(-minSpe);
-                Health.change_BeDamUp(0,-0.25f);
+                enemyHealth.change_Spe(-minSpe);
+                enemyHealth.change_BeDamUp(0,-0.25f);
             }
         }
     }

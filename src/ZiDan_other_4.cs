@@ -51,21 +51,21 @@ public class ZiDan_other_4 : MonoBehaviour
                 {
                     if (_targets[i] != null)
                     {
-                        Health Health = _targets[i].GetComponent<Health>();
+                        Health enemyHealth = _targets[i].GetComponent<Health>();
 
-                        if (Health != null)
+                        if (enemyHealth != null)
                         {
                             
-                            Health.add_Stun(1.1f);
+                            enemyHealth.add_Stun(1.1f);
                             
                             // Moves at 30 units per second toward this object's localPosition.
                             // That target matches the enemy's local space only when both share a
                             // parent.
-                            var action = Health.transform
+                            var action = enemyHealth.transform
                                 .DOLocalMove(transform.localPosition,30,false)
                                 .SetSpeedBased()
                                 .SetAutoKill()
-                                .SetLink(Health.gameObject);
+                                .SetLink(enemyHealth.gameObject);
                             
                             // Kill(false) stops the pull after 1 s without snapping the enemy to
                             // the end point.

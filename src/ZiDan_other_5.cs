@@ -19,15 +19,15 @@ public class ZiDan_other_5 : MonoBehaviour
             
             private void OnTriggerEnter2D(Collider2D other) {
                 if (other.CompareTag("Enemy")) {
-                    Health Health = other.GetComponent<Health>();
+                    Health enemyHealth = other.GetComponent<Health>();
                         
                         
                             
-                    if (Health!=null)
+                    if (enemyHealth!=null)
                     {
                         // Every entry stuns for 4 s. No target list is kept, so an enemy that
                         // re-enters within the 0.8 s is stunned again.
-                        Health.add_Stun(4);
+                        enemyHealth.add_Stun(4);
                     }
                 }
             }

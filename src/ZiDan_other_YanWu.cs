@@ -38,11 +38,11 @@ public class ZiDan_other_YanWu : MonoBehaviour
         {
             // Every collider tagged Enemy must carry Health, since it is used here without a null
             // check.
-            Health Health = other.GetComponent<Health>();
-            Health.Do_beiTui(130,0.5f);
+            Health enemyHealth = other.GetComponent<Health>();
+            enemyHealth.Do_beiTui(130,0.5f);
             
             // Applied again on every entry.
-            Health.change_Spe_InTime(-0.5f , 5f);
+            enemyHealth.change_Spe_InTime(-0.5f , 5f);
         }
     }
 

@@ -31,11 +31,11 @@ public class ZiDan_other_YiWu_32 : MonoBehaviour
         // Timeline: 2 s fade-in to 0.7 alpha, 3 s hold, 1 s fade-out, matching the 6 s LiveTime.
         tBody.DOFade(0.7f, 2).SetEase(Ease.Linear).OnComplete(() =>
         {
-            Timer.Wait(3, new TimerHandle(() =>
+            Timer.Wait(3, () =>
             {
                 tBody.DOFade(0, 1).SetEase(Ease.Linear);
             }
-            ));
+            );
         });
         tBody.transform.DOShakeRotation(LiveTime, 90, 10, 90);
     }
@@ -89,11 +89,11 @@ public class ZiDan_other_YiWu_32 : MonoBehaviour
 
             // Reschedules itself every 0.2 s while isLive holds; OnDestroy clears isLive so a
             // pending wait ends the chain instead of ticking a destroyed object.
-            Timer.Wait(everyTime, new TimerHandle(() =>
+            Timer.Wait(everyTime, () =>
             {
                 DamageLoop();
             }
-            ));
+            );
         }
     }
 }
