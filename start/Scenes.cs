@@ -12,7 +12,7 @@ using UnityEngine.UI;
 /// </summary>
 public static class Scenes
 {
-	/// <summary>The bullets of zidan_DALSAZA.cs that no code of the fight makes, by prefab name: the start's make command makes them.</summary>
+	/// <summary>The bullets (ZiDan_DiCi, ZiDan_DuDan, ZiDan_ShiZi, ZiDan_LuoXuanDan) that no code of the fight makes, by prefab name: the start's make command makes them.</summary>
 	public static readonly Dictionary<string, GameObject> Loose = new Dictionary<string, GameObject>();
 
 	static GameObject Obj(string name, Transform parent, params Type[] comps)
