@@ -10,7 +10,7 @@ using Steamworks;
 using UnityEngine.SubsystemsImplementation;
 
 /// <summary>
-/// Runs the after-spell effect of one relic, chosen by its Id; only Ids 23, 24 and 25 have one.
+/// Runs the after-spell effect of one module, chosen by its Id; only Ids 23, 24 and 25 have one.
 /// </summary>
 public class MoZu_Spell_1_AfterSpell 
 {
@@ -30,20 +30,17 @@ public class MoZu_Spell_1_AfterSpell
 
 
 
-                MoZu_23_Action zB023 = new MoZu_23_Action();
-                zB023.Action(tFight, tMoZu);
+                new MoZu_23_Action().Action(tFight, tMoZu);
 
                 return;
             case 24:
 
-                MoZu_24_Action zB024 = new MoZu_24_Action();
-                zB024.Action(tFight, tMoZu);
+                new MoZu_24_Action().Action(tFight, tMoZu);
 
                 return;
             case 25:
 
-                MoZu_25_Action zB025 = new MoZu_25_Action();
-                zB025.Action(tFight, tMoZu);
+                new MoZu_25_Action().Action(tFight, tMoZu);
 
 
                 return;
