@@ -27,9 +27,9 @@ public class Learn_9_5_Action
         // The multiplier is added as a bonus: 3d means +300%, and 2d in Learn_9_7 means +200%.
         tFightLearn.change_DamUp(9, 3d);
         // Gets the slot index for weapon 9 in the per-slot arrays of C_Fight_LvUpData.
-        int szori = tFightLearn.whereLv_switchZiDan(9);
+        int where = tFightLearn.whereLv_switchZiDan(9);
         // Lengthens the cooldown by 15% of its current value, so 2.0s becomes 2.3s. Because it
         // scales the current value, it compounds with earlier cooldown changes.
-        C_Fight_LvUpData.U_AttackCD[szori] = C_Fight_LvUpData.U_AttackCD[szori] + C_Fight_LvUpData.U_AttackCD[szori] * 0.15f;
+        C_Fight_LvUpData.U_AttackCD[where] = C_Fight_LvUpData.U_AttackCD[where] + C_Fight_LvUpData.U_AttackCD[where] * 0.15f;
     }
 }

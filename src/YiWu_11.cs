@@ -17,7 +17,7 @@ public class YiWu_11_Action
     public void Action(C_Fight tFight)
     {
         // Re-arms itself every second; the chain stops for good once the fight ends.
-        Timer.Wait(1, new TimerHandle(() =>
+        Timer.Wait(1, () =>
         {
             if(!C_Fight_LvUpData.ifFightEnd)
             {
@@ -33,6 +33,6 @@ public class YiWu_11_Action
                 }
                 Action(tFight);
             }
-        }));
+        });
     }
 }

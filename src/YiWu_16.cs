@@ -18,9 +18,9 @@ public class YiWu_16_Action
     {
         // The second level-up runs 0.5 s later, presumably so the two level-ups do not overlap.
         tFight.LvUp_NoNeedExp();
-        Timer.Wait(0.5f, new TimerHandle(() =>
+        Timer.Wait(0.5f, () =>
         {
                 tFight.LvUp_NoNeedExp();
-        }));
+        });
     }
 }

@@ -16,16 +16,16 @@ public class YiWu_27_Action
     public void Action(C_Fight tFight, BaseEnemy tE)
     {
         // Collects the filled slots among the first five; entries of -1 are empty.
-        List<int> LM = new List<int>();
+        List<int> tFilled = new List<int>();
         for (int i = 0;i< 5;i++)
         {
             if(C_Fight_LvUpData.U_Man[i] != -1)
             {
-                LM.Add(i);
+                tFilled.Add(i);
             }
         }
-        // Throws when no slot is filled, because Range(0, 0) returns 0 and LM is then empty.
-        int choice = LM[Random.Range(0, LM.Count)];
+        // Throws when no slot is filled, because Range(0, 0) returns 0 and tFilled is then empty.
+        int choice = tFilled[Random.Range(0, tFilled.Count)];
         // 0.001 (+0.1%) is added to the hero's damage per kill.
         tFight.tFightLearn.change_DamUp(C_Fight_LvUpData.U_Man[choice], 0.001);
     }

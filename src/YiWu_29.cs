@@ -23,17 +23,17 @@ public class YiWu_29_Action
             for (int i = 0; i < Random.Range(3, 6); i++)
             {
                 // Each rock is delayed by i × 0.9 to 1.1 s, so rocks are about a second apart.
-                Timer.Wait(i * 0.1f * (9 + Random.Range(0, 3)), new TimerHandle(() =>
+                Timer.Wait(i * 0.1f * (9 + Random.Range(0, 3)), () =>
                 {
                     tFight.tShow.MakeZiDan_GunShi_One();
-                }));
+                });
             }
             // The next volley comes after 15 to 20 whole seconds, and only while the fight is
             // still on.
-            Timer.Wait(Random.Range(15, 21), new TimerHandle(() =>
+            Timer.Wait(Random.Range(15, 21), () =>
             {
                 Action(tFight);
-            }));
+            });
         }
     }
 }

@@ -16,7 +16,7 @@ public class YiWu_30_Action
 {
     public void Action(C_Fight tFight)
     {
-        Timer.Wait(5, new TimerHandle(() =>
+        Timer.Wait(5, () =>
         {
             if (!C_Fight_LvUpData.ifFightEnd)
             {
@@ -33,6 +33,6 @@ public class YiWu_30_Action
                 // Re-arms every 5 s whether or not the drain applied.
                 Action(tFight);
             }
-        }));
+        });
     }
 }

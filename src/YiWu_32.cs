@@ -20,10 +20,10 @@ public class YiWu_32_Action
         if (!C_Fight_LvUpData.ifFightEnd)
         {
             tFight.tShow.MakeZiDan_YiWu_32();
-            Timer.Wait(13, new TimerHandle(() =>
+            Timer.Wait(13, () =>
             {
                 Action(tFight);
-            }));
+            });
         }
     }
 }

@@ -15,13 +15,13 @@ public class YiWu_35_Action
     public void Action(C_Fight tFight)
     {
         // Levels up every 100 s without experience, stopping once the fight ends.
-        Timer.Wait(100, new TimerHandle(() =>
+        Timer.Wait(100, () =>
         {
             if (!C_Fight_LvUpData.ifFightEnd)
             {
                 tFight.LvUp_NoNeedExp();
                 Action(tFight);
             }
-        }));
+        });
     }
 }
