@@ -9,14 +9,14 @@ public class ESkill_ChanShengDuQi_Action {
 				if (!C_Fight_LvUpData.ifFightEnd && tE.currentHealth > 0) {
 					// The cloud is parented under the bullet layer and placed at the enemy, so it
 					// does not move with the enemy.
-					GameObject thePusuo = GameObject.Instantiate(tFight.tShow.pf_ZiDan12_DuYun);
-					thePusuo.transform.SetParent(tFight.tShow.image_ZiDan_BG.transform);
-					thePusuo.transform.SetAsLastSibling();
-					thePusuo.transform.localScale = new Vector2(1f, 1f);
-					thePusuo.transform.localPosition = tE.transform.localPosition;
+					GameObject tDuYun = GameObject.Instantiate(tFight.tShow.pf_ZiDan12_DuYun);
+					tDuYun.transform.SetParent(tFight.tShow.image_ZiDan_BG.transform);
+					tDuYun.transform.SetAsLastSibling();
+					tDuYun.transform.localScale = new Vector2(1f, 1f);
+					tDuYun.transform.localPosition = tE.transform.localPosition;
 					// Gives the cloud the owner's collider, so the cloud can recognise its own
 					// source.
-					thePusuo.GetComponent<ZiDan_12_DuQi>().Collider2D_Self = tE.GetComponent<Collider2D>();
+					tDuYun.GetComponent<ZiDan_12_DuQi>().Collider2D_Self = tE.GetComponent<Collider2D>();
 
 					// Reschedules itself after every spawn. The chain stops only when the fight
 					// ends or this enemy's health reaches 0.

@@ -8,13 +8,13 @@ public class ESkill_ChanShengFireRing_Action {
 			// Spawns one ring every 3 seconds for as long as the owner is alive.
 			Timer.Wait(3f, () => {
 				if (!C_Fight_LvUpData.ifFightEnd && tE.currentHealth > 0) {
-					GameObject thePusuo = GameObject.Instantiate(tFight.tShow.pf_ZiDan12_FireRing);
-					thePusuo.transform.SetParent(tFight.tShow.image_ZiDan_BG.transform);
-					thePusuo.transform.SetAsLastSibling();
-					thePusuo.transform.localScale = new Vector2(1f, 1f);
-					thePusuo.transform.localPosition = tE.transform.localPosition;
+					GameObject tFireRing = GameObject.Instantiate(tFight.tShow.pf_ZiDan12_FireRing);
+					tFireRing.transform.SetParent(tFight.tShow.image_ZiDan_BG.transform);
+					tFireRing.transform.SetAsLastSibling();
+					tFireRing.transform.localScale = new Vector2(1f, 1f);
+					tFireRing.transform.localPosition = tE.transform.localPosition;
 					// Passes the owner's collider to the ring.
-					thePusuo.GetComponent<ZiDan_12_FireRing>().Collider2D_Self = tE.GetComponent<Collider2D>();
+					tFireRing.GetComponent<ZiDan_12_FireRing>().Collider2D_Self = tE.GetComponent<Collider2D>();
 
 					Action_Loop(tFight, tESkill, tE);
 				}

@@ -8,50 +8,39 @@ public class ESpell_2_WhenBeCreated {
 		// Matches skills by their Name string. Any name not listed does nothing on creation.
 		switch (tESkill.Name) {
 			case "受到的伤害改变":
-				ESkill_ChangeBeDamUp_Action eSkill_ChangeBeDamUp_Action = new ESkill_ChangeBeDamUp_Action();
-				eSkill_ChangeBeDamUp_Action.Action(tFight, tESkill, tE);
+				new ESkill_ChangeBeDamUp_Action().Action(tFight, tESkill, tE);
 				break;
 			case "产生小怪":
-				ESkill_ChanShengXiaoGuai_Action eSkill_ChanShengXiaoGuai_Action = new ESkill_ChanShengXiaoGuai_Action();
-				eSkill_ChanShengXiaoGuai_Action.Action(tFight, tESkill, tE);
+				new ESkill_ChanShengXiaoGuai_Action().Action(tFight, tESkill, tE);
 				break;
 			// "生长" also appears in the damage-taken dispatcher. Creation starts its loop, and
 			// damage resets its counter.
 			case "生长":
-				ESkill_ShengZhang_Action eSkill_ShengZhang_Action = new ESkill_ShengZhang_Action();
-				eSkill_ShengZhang_Action.Action_Loop(tFight, tESkill, tE);
+				new ESkill_ShengZhang_Action().Action_Loop(tFight, tESkill, tE);
 				break;
 			case "散播毒气":
-				ESkill_ChanShengDuQi_Action eSkill_ChanShengDuQi_Action = new ESkill_ChanShengDuQi_Action();
-				eSkill_ChanShengDuQi_Action.Action_Loop(tFight, tESkill, tE);
+				new ESkill_ChanShengDuQi_Action().Action_Loop(tFight, tESkill, tE);
 				break;
 			case "火环":
-				ESkill_ChanShengFireRing_Action eSkill_ChanShengFireRing_Action = new ESkill_ChanShengFireRing_Action();
-				eSkill_ChanShengFireRing_Action.Action_Loop(tFight, tESkill, tE);
+				new ESkill_ChanShengFireRing_Action().Action_Loop(tFight, tESkill, tE);
 				break;
 			case "蓄能":
-				ESkill_XuNeng_Action eSkill_XuNeng_Action = new ESkill_XuNeng_Action();
-				eSkill_XuNeng_Action.Action(tFight, tESkill, tE);
+				new ESkill_XuNeng_Action().Action(tFight, tESkill, tE);
 				break;
 			case "煽动":
-				ESkill_ShanDong_Action eSkill_ShanDong_Action = new ESkill_ShanDong_Action();
-				eSkill_ShanDong_Action.Action_Loop(tFight, tESkill, tE);
+				new ESkill_ShanDong_Action().Action_Loop(tFight, tESkill, tE);
 				break;
 			case "野性治疗":
-				ESkill_YeXingZhiLiao_Action eSkill_YeXingZhiLiao_Action = new ESkill_YeXingZhiLiao_Action();
-				eSkill_YeXingZhiLiao_Action.Action_Loop(tFight, tESkill, tE);
+				new ESkill_YeXingZhiLiao_Action().Action_Loop(tFight, tESkill, tE);
 				break;
 			case "翻滚":
-				ESkill_FanGun_Action eSkill_FanGun_Action = new ESkill_FanGun_Action();
-				eSkill_FanGun_Action.Action(tFight, tESkill, tE);
+				new ESkill_FanGun_Action().Action(tFight, tESkill, tE);
 				break;
 			case "护盾":
-				ESkill_HuDun_Action eSkill_HuDun_Action = new ESkill_HuDun_Action();
-				eSkill_HuDun_Action.Action(tFight, tESkill, tE);
+				new ESkill_HuDun_Action().Action(tFight, tESkill, tE);
 				break;
 			case "生命回复":
-				ESkill_ShengMingHuiFu_Action eSkill_ShengMingHuiFu_Action = new ESkill_ShengMingHuiFu_Action();
-				eSkill_ShengMingHuiFu_Action.Action_Loop(tFight, tESkill, tE);
+				new ESkill_ShengMingHuiFu_Action().Action_Loop(tFight, tESkill, tE);
 				break;
 		}
 	}

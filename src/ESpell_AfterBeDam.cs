@@ -7,25 +7,20 @@ public class ESpell_AfterBeDam {
 	public void Action(BaseESkill tESkill, Health tE) {
 		switch (tESkill.Name) {
 			case "受伤眩晕":
-				ESkill_ShouShangXuanYun_Action eSkill_ShouShangXuanYun_Action = new ESkill_ShouShangXuanYun_Action();
-				eSkill_ShouShangXuanYun_Action.Action(tFight, tESkill, tE);
+				new ESkill_ShouShangXuanYun_Action().Action(tFight, tESkill, tE);
 				break;
 			case "受击提速":
-				ESkill_ShouJiTiSu_Action eSkill_ShouJiTiSu_Action = new ESkill_ShouJiTiSu_Action();
-				eSkill_ShouJiTiSu_Action.Action(tFight, tESkill, tE);
+				new ESkill_ShouJiTiSu_Action().Action(tFight, tESkill, tE);
 				break;
 			case "受击回血":
-				ESkill_ShouJiHuiXue_Action eSkill_ShouJiHuiXue_Action = new ESkill_ShouJiHuiXue_Action();
-				eSkill_ShouJiHuiXue_Action.Action(tFight, tESkill, tE);
+				new ESkill_ShouJiHuiXue_Action().Action(tFight, tESkill, tE);
 				break;
 			case "怒奔":
-				ESkill_NuBen_Action eSkill_NuBen_Action = new ESkill_NuBen_Action();
-				eSkill_NuBen_Action.Action(tFight, tESkill, tE);
+				new ESkill_NuBen_Action().Action(tFight, tESkill, tE);
 				break;
 			// Restarts the growth delay; it does not grow the enemy.
 			case "生长":
-				ESkill_ShengZhang_Action eSkill_ShengZhang_Action = new ESkill_ShengZhang_Action();
-				eSkill_ShengZhang_Action.Action_AfterBeDam(tFight, tESkill, tE);
+				new ESkill_ShengZhang_Action().Action_AfterBeDam(tFight, tESkill, tE);
 				break;
 		}
 	}

@@ -15,26 +15,25 @@ public class MapPass_JieDuan_0
     {
         Home_E_All_One = new BaseEnemy[8] { new E_0(), new E_2(), new E_3(), new E_6(), new E_7(), new E_8(), new E_9(), new E_11() };
         Home_E_All_Two = new BaseEnemy[3] { new E_17(), new E_18(), new E_19() };
-        List<BaseEnemy> list = new List<BaseEnemy>();
-        list.Add(new E_4());
-        list.Add(new E_12());
-        list.Add(new E_13());
-        list.Add(new E_14());
-        list.Add(new E_15());
-        list.Add(new E_16());
-        list.Add(new E_21());
-        list.Add(new E_22());
-        Home_E_All_Three = list;
+        Home_E_All_Three = new List<BaseEnemy>();
+        Home_E_All_Three.Add(new E_4());
+        Home_E_All_Three.Add(new E_12());
+        Home_E_All_Three.Add(new E_13());
+        Home_E_All_Three.Add(new E_14());
+        Home_E_All_Three.Add(new E_15());
+        Home_E_All_Three.Add(new E_16());
+        Home_E_All_Three.Add(new E_21());
+        Home_E_All_Three.Add(new E_22());
     }
     public void start_MakeEnemy()
     {
         // Strength rises with difficulty. At difficulty 10 it is 0.5 + 10*0.08 = 1.3. At
         // difficulty 8 or above an extra 8*0.005 = 0.04 is added, so difficulty 8 gives 1.18.
-        C_Fight_LvUpData.Enemy_QiangDu = 0.5f + (float)C_Fight_LvUpData.whichNanDu_choose * 0.08f;
+        C_Fight_LvUpData.Enemy_QiangDu = 0.5f + C_Fight_LvUpData.whichNanDu_choose * 0.08f;
         if (C_Fight_LvUpData.whichNanDu_choose >= 8)
         {
             Home_E_All_Three.Add(new E_33());
-            C_Fight_LvUpData.Enemy_QiangDu += (float)C_Fight_LvUpData.whichNanDu_choose * 0.005f;
+            C_Fight_LvUpData.Enemy_QiangDu += C_Fight_LvUpData.whichNanDu_choose * 0.005f;
         }
         if (C_Fight_LvUpData.whichNanDu_choose >= 13)
         {
@@ -42,11 +41,11 @@ public class MapPass_JieDuan_0
         }
         // Unity's integer Random.Range excludes the upper bound, so every pool index is valid. The
         // picks are cloned so the pool entries are never spawned directly.
-        BaseEnemy baseEnemy = Home_E_All_One[Random.Range(0, Home_E_All_One.Length)].Clone();
-        BaseEnemy baseEnemy2 = Home_E_All_Two[Random.Range(0, Home_E_All_Two.Length)].Clone();
-        BaseEnemy baseEnemy3 = Home_E_All_Three[Random.Range(0, Home_E_All_Three.Count)].Clone();
+        BaseEnemy tE_0 = Home_E_All_One[Random.Range(0, Home_E_All_One.Length)].Clone();
+        BaseEnemy tE_1 = Home_E_All_Two[Random.Range(0, Home_E_All_Two.Length)].Clone();
+        BaseEnemy tE_2 = Home_E_All_Three[Random.Range(0, Home_E_All_Three.Count)].Clone();
         // This array has seven slots. The next rounds keep slots 0 to 2 and fill the rest.
-        tMakeEnemy.tFight.tData.tToFight_Enemy = new BaseEnemy[7] { baseEnemy, baseEnemy2, baseEnemy3, null, null, null, null };
+        tMakeEnemy.tFight.tData.tToFight_Enemy = new BaseEnemy[7] { tE_0, tE_1, tE_2, null, null, null, null };
         // The argument is the first slot filled in this round.
         tMakeEnemy.tFight.tShow.show_ToFight_Enemy_icon(0);
         tMakeEnemy.MakeEnemy(10f, new E_10(), 1, 0.2f);
@@ -58,16 +57,16 @@ public class MapPass_JieDuan_0
                 tMakeEnemy.tFight.tShow.make_special_E(new E_JY_4(), new Vector2(828f, Random.Range(-180, 201)));
             });
         }
-        tMakeEnemy.MakeEnemy(0f, baseEnemy, 5, 1.9f);
-        tMakeEnemy.MakeEnemy(0f, baseEnemy, 100, 1.8f);
-        tMakeEnemy.MakeEnemy(40f, baseEnemy2, 20, 1.7f);
-        tMakeEnemy.MakeEnemy(80f, baseEnemy, 100, 1.2f);
-        tMakeEnemy.MakeEnemy(110f, baseEnemy, 100, 1f);
-        tMakeEnemy.MakeEnemy(150f, baseEnemy2, 50, 1f);
-        tMakeEnemy.MakeEnemy(170f, baseEnemy, 100, 0.5f);
-        tMakeEnemy.MakeEnemy(200f, baseEnemy3, 60, 1f);
-        tMakeEnemy.MakeEnemy(220f, baseEnemy2, 100, 0.5f);
-        tMakeEnemy.MakeEnemy(240f, baseEnemy3, 100, 0.5f);
+        tMakeEnemy.MakeEnemy(0f, tE_0, 5, 1.9f);
+        tMakeEnemy.MakeEnemy(0f, tE_0, 100, 1.8f);
+        tMakeEnemy.MakeEnemy(40f, tE_1, 20, 1.7f);
+        tMakeEnemy.MakeEnemy(80f, tE_0, 100, 1.2f);
+        tMakeEnemy.MakeEnemy(110f, tE_0, 100, 1f);
+        tMakeEnemy.MakeEnemy(150f, tE_1, 50, 1f);
+        tMakeEnemy.MakeEnemy(170f, tE_0, 100, 0.5f);
+        tMakeEnemy.MakeEnemy(200f, tE_2, 60, 1f);
+        tMakeEnemy.MakeEnemy(220f, tE_1, 100, 0.5f);
+        tMakeEnemy.MakeEnemy(240f, tE_2, 100, 0.5f);
         // The arguments match the final wave at 240. The E_20 wave below starts at 33 and is added
         // only after this call.
         tMakeEnemy.tFight.set_time_StopMakeEnemy(240f, 100, 0.5f);
