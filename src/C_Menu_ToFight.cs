@@ -69,9 +69,9 @@ public class C_Menu_ToFight : MonoBehaviour
 
         // Resets the carousel to ruler 0, then steps it forward once per index so the portraits
         // end up where the last chosen ruler needs them.
-        int ttt = C_Fight_LvUpData.tKing_Fighting;
+        int tKing = C_Fight_LvUpData.tKing_Fighting;
         C_Fight_LvUpData.tKing_Fighting = 0;
-        for (int i = 0; i < ttt; i++)
+        for (int i = 0; i < tKing; i++)
         {
             click_Previous_King();
         }
@@ -90,8 +90,7 @@ public class C_Menu_ToFight : MonoBehaviour
     {
         text_King_Name.text = tMenu.tC_Menu_Language.tWord_excel_King(C_Fight_LvUpData.tKing_Fighting);
         // The ruler description text holds a "{0}" slot that is filled with a line break.
-        string ttt = tKingUnlock_tips() + string.Format(tMenu.tC_Menu_Language.tWord_excel_King(C_Fight_LvUpData.tKing_Fighting + 20),"\n");
-        text_King_Info.text = ttt;
+        text_King_Info.text = tKingUnlock_tips() + string.Format(tMenu.tC_Menu_Language.tWord_excel_King(C_Fight_LvUpData.tKing_Fighting + 20),"\n");
     }
     string tKingUnlock_tips()
     {
@@ -140,10 +139,10 @@ public class C_Menu_ToFight : MonoBehaviour
 
             C_Fight_LvUpData.tKing_Fighting = next;
             //延时改变文字
-            Timer.Wait(0.35f, new TimerHandle(() =>
+            Timer.Wait(0.35f, () =>
             {
                 show_King();
-            }));
+            });
 
             if (next_Right3 <= 6)
             {
@@ -177,10 +176,10 @@ public class C_Menu_ToFight : MonoBehaviour
             }
 
             //延时改变文字
-            Timer.Wait(0.35f, new TimerHandle(() =>
+            Timer.Wait(0.35f, () =>
             {
                 show_King();
-            }));
+            });
             
             //左三向右
             if (previous_Left3 >= 0)
@@ -249,9 +248,9 @@ public class C_Menu_ToFight : MonoBehaviour
     void show_NanDu()
     {
         // Shown as 1-based, so index 0 displays as level 1.
-        string ttt = tMenu.tC_Menu_Language.tWord_excel_Menu(48) + (C_Fight_LvUpData.whichNanDu_choose + 1).ToString() + "\n";
-        ttt += tMenu.tC_Menu_Language.tWord_excel_Map(C_Fight_LvUpData.whichNanDu_choose + 20);
-        text_NanDu.text = ttt;
+        string tInfo = tMenu.tC_Menu_Language.tWord_excel_Menu(48) + (C_Fight_LvUpData.whichNanDu_choose + 1).ToString() + "\n";
+        tInfo += tMenu.tC_Menu_Language.tWord_excel_Map(C_Fight_LvUpData.whichNanDu_choose + 20);
+        text_NanDu.text = tInfo;
         
         //修改按钮显示
         btns_MapMove[0].gameObject.SetActive(C_Fight_LvUpData.whichNanDu_choose != 0);
@@ -281,7 +280,7 @@ public class C_Menu_ToFight : MonoBehaviour
             {
                 // The music player reads this value to decide whether to show the track name.
                 C_Fight_LvUpData.inWhichScene = 1;
-                UnityEngine.SceneManagement.SceneManager.LoadScene("FightScene");
+                SceneManager.LoadScene("FightScene");
             });
     }
 }

@@ -23,14 +23,14 @@ public class C_SaveData : Singleton<C_SaveData>
     //战斗界面上装备的方案，0开始
     public int Using_which_MoZuFight_FangAn = 0;
 
-    public List<int> MoZu_U_Have_ID = new List<int>();//拥有 的魔族
-    public List<int> MoZu_U_Have_Lv = new List<int>();//拥有 的魔族 
-    public List<int> MoZu_U_Have_Count = new List<int>();//拥有 的魔族 数量
+    public List<int> MoZu_U_Have_ID = new List<int>();//拥有的模组
+    public List<int> MoZu_U_Have_Lv = new List<int>();//拥有的模组 
+    public List<int> MoZu_U_Have_Count = new List<int>();//拥有的模组 数量
     /// <summary>
     /// Flattened list with three flags per owned entry, so it is always three times the length of
     /// the other MoZu lists.
     /// </summary>
-    public List<bool> multiList_MoZu_isIn = new List<bool>();//拥有 的魔族在战斗栏
+    public List<bool> multiList_MoZu_isIn = new List<bool>();//拥有的模组在战斗栏
 
     public int[] Hero_Lv = new int[50];
     public int[] Hero_Exp = new int[50];

@@ -17,7 +17,7 @@ public class C_SaveLoad
         //游戏版本
         Singleton<C_SaveData>.Instance.GameVar = 1;
         
-        //保存魔族
+        //保存模组
         Singleton<C_SaveData>.Instance.MoZu_U_Have_ID = new List<int>();
         Singleton<C_SaveData>.Instance.MoZu_U_Have_Lv = new List<int>();
         Singleton<C_SaveData>.Instance.MoZu_U_Have_Count = new List<int>();

@@ -13,7 +13,7 @@ public class SteamScript : MonoBehaviour
         {
             // Opens the Steam overlay on the store page for the given app ID, and only while Steam
             // is initialised.
-            SteamFriends.ActivateGameOverlayToStore(new AppId_t(0), (EOverlayToStoreFlag)0);
+            SteamFriends.ActivateGameOverlayToStore(new AppId_t(0), EOverlayToStoreFlag.k_EOverlayToStoreFlag_None);
         }
     }
 }
