@@ -3,7 +3,6 @@ using UnityEngine;
 /*
 
 分支【5】"巨剑"，【升级】炎剑体型+30%，伤害+300%，但是冷却时间+15%
-是action吗：是
 
 id: 9_5 ，excel_ID: 163
 

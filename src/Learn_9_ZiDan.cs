@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 /*
 【炎剑】：物理系技能，挥出旋转的炎剑，对近处的怪物造成伤害
-是action吗：是
 
 id: 9_-1 ，excel_ID: 157
 */

@@ -45,7 +45,7 @@ public class ZiDan_6 : MonoBehaviour
             int EnemyId = Random.Range(0, tShow.All_E_GameObject.Count);
             Vector2 dir = (tShow.All_E_GameObject[EnemyId].transform.localPosition - transform.localPosition).normalized; 
 
-            // 2. 使用 DOTween 移动
+            // 使用 DOTween 移动
             moveTween=transform.DOLocalMove(
                 (Vector2)transform.localPosition + dir * 10000, // 目标位置=当前位置+方向向量×总距离
                 1500, // 速度
