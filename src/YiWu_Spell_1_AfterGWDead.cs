@@ -1,5 +1,3 @@
-using UnityEngine;
-
 // 遗物击败效果：每次击败都应用
 public class YiWu_Spell_1_AfterGWDead
 {
